@@ -1,0 +1,59 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class EndLevel17 : MonoBehaviour
+{
+    public Animation endAnim;
+    
+    private void OnTriggerEnter2D(Collider2D c)
+    {
+        // Both the solo player and the multiplayer dash object finish the level; any other
+        // collider does nothing.
+        if (c.tag == "Player" || c.tag == "DashMultiplayer")
+        {
+            endAnim.Play();
+            
+                  // Practice runs only record the Practice flag, so completion, low-attempt and
+                  // secret keys are earned only outside practice.
+                  if (!DashPlayer.inPractice)
+            {
+                PlayerPrefs.SetInt("Level17Percentage", 100);
+                PlayerPrefs.SetInt("Level17Complete", 1);
+
+                // Five or fewer counted loads earn the low-attempt flag.
+                if (TriesCounter.countLoads < 6)
+                {
+                    PlayerPrefs.SetInt("Level17Attempt", 1);
+                }
+
+                if (DashPlayer.secretKeyBool)
+                {
+                    PlayerPrefs.SetInt("Level17Secret", 1);
+                }
+
+                if (DashPlayer.secretDemonKeyBool)
+                {
+                    PlayerPrefs.SetInt("Level17DemonSecret", 1);
+                }
+            }
+            else
+            {
+                PlayerPrefs.SetInt("Level17Practice", 1);
+            }
+
+            // Both canvases spawn at the same spot; only the prefab name differs by mode.
+            if (!Multiplayer.isMultiplayer)
+            {
+                GameObject LevelCompleteCanvas = Resources.Load("LevelCompleteCanvas") as GameObject;
+
+                Instantiate(LevelCompleteCanvas, new Vector3(.26f , 1.79f), transform.rotation);
+            }
+            else
+            {
+                GameObject LevelCompleteCanvas = Resources.Load("levelcompletemultiplayercanvas") as GameObject;
+
+                Instantiate(LevelCompleteCanvas, new Vector3(.26f , 1.79f), transform.rotation);
+            }
+        }
+    }
+}

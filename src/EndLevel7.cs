@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class EndLevel7 : MonoBehaviour {
+
+    public Animation endAnim;
+
+    void OnTriggerEnter2D(Collider2D c)
+    {
+        if (c.tag == "Player")
+        {
+            endAnim.Play();
+			// Only percentage and completion are gated on practice mode here; the attempt and
+			// secret flags below are written in practice runs too.
+			if(!DashPlayer.inPractice){
+				PlayerPrefs.SetInt ("Level7Percentage", 100);
+				PlayerPrefs.SetInt ("Level7Complete", 1);
+			}
+			else {
+				PlayerPrefs.SetInt ("Level7Practice", 1);
+			}
+			if (TriesCounter.countLoads < 2) {
+				PlayerPrefs.SetInt ("Level7Attempt", 1);
+			}
+			if (DashPlayer.secretKeyBool) {
+				PlayerPrefs.SetInt ("Level7Secret", 1);
+			}
+			if (DashPlayer.secretDemonKeyBool) {
+				PlayerPrefs.SetInt ("Level7DemonSecret", 1);
+			}
+			GameObject lc = Resources.Load("LevelCompleteCanvas") as GameObject;
+			Object.Instantiate(lc, new Vector3(0.26f, 1.79f, 0f), transform.rotation);
+        }
+    }
+}

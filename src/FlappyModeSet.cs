@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class FlappyModeSet : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}

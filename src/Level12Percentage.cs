@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Level12Percentage : MonoBehaviour
+{
+    // Start is called before the first frame update
+    private Text txt;
+    void Start()
+    {
+        txt = gameObject.GetComponent<Text>();
+        txt.text = ""+PlayerPrefs.GetInt("Level12Percentage")+"%";
+        // A completed level always reads 100%, whatever percentage is stored.
+        if (PlayerPrefs.GetInt("Level12Complete") == 1)
+        {
+            txt.text = "100%";
+        }
+
+    }
+
+
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Level2Percentage : MonoBehaviour {
+    Text txt;
+
+    void Start() {
+        txt = gameObject.GetComponent<Text>();
+        txt.text = ""+PlayerPrefs.GetInt("Level2Percentage")+"%";
+        // A Complete flag of 1 always displays 100%, whatever percentage is stored.
+        if (PlayerPrefs.GetInt("Level2Complete") == 1) {
+            txt.text = "100%";
+        }
+    }
+}

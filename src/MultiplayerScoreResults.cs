@@ -1,0 +1,60 @@
+using UnityEngine;
+using System.Collections.Generic;
+using System.Linq; 
+using UnityEngine.UI; 
+
+
+/// <summary>
+/// Ranks room players by their Photon score, shown as deaths.
+/// </summary>
+public class MultiplayerScoreResults : MonoBehaviour {
+	
+	List<int> playerScores;
+	List<string> playerNames;
+	SortedDictionary <string,int> playerScoreDictionary;
+
+	SortedDictionary <string,int> sortedPlayerScores; 
+	public Text firstPlaceText;
+	public Text secondPlaceText;
+	public Text thirdPlaceText; 
+
+	public void sortScores()
+	{
+		
+		playerScores = new List<int>();
+		playerNames = new List<string>();
+		playerScoreDictionary = new SortedDictionary <string,int> ();
+		
+		foreach (PhotonPlayer player in PhotonNetwork.playerList) { 
+			// SortedDictionary.Add throws ArgumentException when two players share a name.
+			playerScoreDictionary.Add(player.name, player.GetScore()); 
+		}
+		
+		
+		// Ascending, so fewest deaths rank first; the sort is stable, so ties keep alphabetical
+		// name order.
+		var sortedPlayerScores = from pair in playerScoreDictionary
+			orderby pair.Value 
+				ascending select pair; 
+		
+		foreach (KeyValuePair<string,int> pair in sortedPlayerScores) {
+			playerNames.Add (pair.Key); 
+			playerScores.Add (pair.Value);
+		}
+
+		// With fewer than three players, the unused place texts keep their previous content.
+		if (playerNames.Count > 0 && playerNames [0] != null) {
+			firstPlaceText.text = "\n" + playerNames [0] + "\n Deaths: " + playerScores [0];
+		}
+		if (playerNames.Count > 1 && playerNames [1] != null) {
+			secondPlaceText.text = "\n" + playerNames [1] + "\n Deaths: " + playerScores [1];
+		}
+		if (playerNames.Count > 2 && playerNames [2] != null) {
+			thirdPlaceText.text = "\n" + playerNames [2] + "\n Deaths: " + playerScores [2];
+		}
+		
+	}
+
+
+
+}

@@ -1,0 +1,31 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class TimerScript : MonoBehaviour {
+
+    public static int timer = 0;
+    public static bool setTimer;
+
+    void Awake()
+    {
+        // Kept across scene loads so the static count keeps ticking between scenes.
+        DontDestroyOnLoad(gameObject);
+        StartCoroutine(StartTimerEnum());
+    }
+
+    IEnumerator StartTimerEnum()
+    {
+        while (true)
+        {
+            // The one-second wait keeps running while setTimer is false.
+            yield return new WaitForSeconds(1f);
+           
+                if (setTimer)
+                {
+                    timer++;
+                }
+            
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class TrailNumber : MonoBehaviour {
+
+	public Sprite[] colorSprites;
+	public UnityEngine.UI.Image thisRenderer;
+
+	void Start()
+	{
+		DisplayNumber ();
+	}
+
+	public void DisplayNumber()
+	{
+		// colorSprites needs one sprite per index 0..7, 8 in all.
+		thisRenderer.sprite = colorSprites[CustomizeTrail.skinNumber];
+	}
+}

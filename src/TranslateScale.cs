@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TranslateScale : MonoBehaviour
+{
+	void Start ()
+	{
+        
+	}
+    void Update ()
+	{
+        
+	}
+}

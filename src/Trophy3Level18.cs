@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Trophy3Level18 : MonoBehaviour {
+    public Sprite sprite;
+    private Image images;
+
+    private void Start() {
+        images = gameObject.GetComponent<Image>();
+        // Only a flag of exactly 1 swaps in the trophy sprite.
+        if (PlayerPrefs.GetInt("Unlock118") == 1) {
+            images.sprite = sprite;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Trophy4Level1 : MonoBehaviour
+{
+	private void Start()
+	{
+		this.images = base.gameObject.GetComponent<Image>();
+		// A missing key reads as 0, so the trophy stays unlit.
+		if (PlayerPrefs.GetInt("Unlock8") == 1)
+		{
+			this.images.sprite = this.sprite;
+		}
+	}
+
+	public Sprite sprite;
+
+	private Image images;
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class Trophy5Level12 : MonoBehaviour
+{
+    // Start is called before the first frame update
+    public Sprite sprite;
+    private Image images;
+            
+    void Start()
+    {
+        images = gameObject.GetComponent<Image>();
+    
+        // Unless this flag is exactly 1, the Image keeps its scene sprite.
+        if (PlayerPrefs.GetInt("Unlock83") == 1)
+        {
+            images.sprite = sprite;
+        }
+        
+    }
+
+    
+
+}

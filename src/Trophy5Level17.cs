@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Trophy5Level17 : MonoBehaviour {
+    public Sprite sprite;
+    private Image images;
+
+    private void Start() {
+        images = gameObject.GetComponent<Image>();
+        // The earned sprite is shown only when the flag equals 1.
+        if (PlayerPrefs.GetInt("Unlock110") == 1) {
+            images.sprite = sprite;
+        }
+    }
+}
