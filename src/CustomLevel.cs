@@ -341,28 +341,28 @@ public class CustomLevel : MonoBehaviour
                 {
                     if (editorMode == LevelController.Mode.Edit)
                     {
-                        levelController.Move(Point2.up, incrementMove: false, noSnap: false, moveDistance: 5f);
+                        levelController.Move(Point2.up, false, false, 5f);
                     }
                 }
                 else if (Input.GetKeyDown(KeyCode.A))
                 {
                     if (editorMode == LevelController.Mode.Edit)
                     {
-                        levelController.Move(Point2.left, incrementMove: false, noSnap: false, moveDistance: 5f);
+                        levelController.Move(Point2.left, false, false, 5f);
                     }
                 }
                 else if (Input.GetKeyDown(KeyCode.S))
                 {
                     if (editorMode == LevelController.Mode.Edit)
                     {
-                        levelController.Move(Point2.down, incrementMove: false, noSnap: false, moveDistance: 5f);
+                        levelController.Move(Point2.down, false, false, 5f);
                     }
                 }
                 else if (Input.GetKeyDown(KeyCode.D))
                 {
                     if (editorMode == LevelController.Mode.Edit)
                     {
-                        levelController.Move(Point2.right, incrementMove: false, noSnap: false, moveDistance: 5f);
+                        levelController.Move(Point2.right, false, false, 5f);
                     }
                 }
             }
@@ -448,19 +448,19 @@ public class CustomLevel : MonoBehaviour
             {
                 if (Input.GetKeyDown(KeyCode.W))
                 {
-                    levelController.Move(Point2.up, incrementMove: false, noSnap: false, moveDistance: 1f);
+                    levelController.Move(Point2.up, false, false, 1f);
                 }
                 else if (Input.GetKeyDown(KeyCode.A))
                 {
-                    levelController.Move(Point2.left, incrementMove: false, noSnap: false, moveDistance: 1f);
+                    levelController.Move(Point2.left, false, false, 1f);
                 }
                 else if (Input.GetKeyDown(KeyCode.S))
                 {
-                    levelController.Move(Point2.down, incrementMove: false, noSnap: false, moveDistance: 1f);
+                    levelController.Move(Point2.down, false, false, 1f);
                 }
                 else if (Input.GetKeyDown(KeyCode.D))
                 {
-                    levelController.Move(Point2.right, incrementMove: false, noSnap: false, moveDistance: 1f);
+                    levelController.Move(Point2.right, false, false, 1f);
                 }
             }
             else if (Input.GetKeyDown(KeyCode.Delete))
@@ -491,19 +491,19 @@ public class CustomLevel : MonoBehaviour
             }
             else if (Input.GetKeyDown(KeyCode.W))
             {
-                levelController.Move(Point2.up, incrementMove: false, noSnap: false, moveDistance: 0.1f);
+                levelController.Move(Point2.up, false, false, 0.1f);
             }
             else if (Input.GetKeyDown(KeyCode.A))
             {
-                levelController.Move(Point2.left, incrementMove: false, noSnap: false, moveDistance: 0.1f);
+                levelController.Move(Point2.left, false, false, 0.1f);
             }
             else if (Input.GetKeyDown(KeyCode.S))
             {
-                levelController.Move(Point2.down, incrementMove: false, noSnap: false, moveDistance: 0.1f);
+                levelController.Move(Point2.down, false, false, 0.1f);
             }
             else if (Input.GetKeyDown(KeyCode.D))
             {
-                levelController.Move(Point2.right, incrementMove: false, noSnap: false, moveDistance: 0.1f);
+                levelController.Move(Point2.right, false, false, 0.1f);
             }
             else if (Input.GetKeyDown(KeyCode.C))
             {

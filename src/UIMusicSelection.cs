@@ -295,7 +295,7 @@ public class UIMusicSelection : MonoBehaviour
                 // Download the music playlists
                 ManagerBehaviour<DialogManager>.Instance.SetDecisionFlag(false);
                 ManagerBehaviour<DialogManager>.Instance.SetNotification(StatusMessages.NoServerConnectionFunc());
-                ManagerBehaviour<DialogManager>.Instance.SetDialogActions(dialogAction1: null, dialogAction2: null, dialogCloser: InitialDownloadErrorHandle);
+                ManagerBehaviour<DialogManager>.Instance.SetDialogActions(confirmation: null, denial: null, acknowledgement: InitialDownloadErrorHandle);
                 SceneManager.LoadScene("DialogBox", LoadSceneMode.Additive);
             }
             else
@@ -409,7 +409,7 @@ public class UIMusicSelection : MonoBehaviour
         // Prirozo songs
         Dropdown dropdown = playlists[1];
         dropdown.options.Clear();
-        dropdown.AddOptions(ManagerBehaviour<ServerManager>.Instance.GetPrirozoSongNames());
+        dropdown.AddOptions(ManagerBehaviour<ServerManager>.Instance.GetArgofoxSongNames());
 
         // Album management
         Dropdown dropdown2 = playlists[3];
@@ -612,7 +612,7 @@ public class UIMusicSelection : MonoBehaviour
                     // IDs and the level already has music lines. With zero lines, a new song is
                     // applied without asking.
                     ManagerBehaviour<DialogManager>.Instance.SetNotification(StatusMessages.OverwritingLinesFunc());
-                    ManagerBehaviour<DialogManager>.Instance.SetDialogActions(dialogAction1:ConfirmSongChoice, dialogAction2:DenySongChoice);
+                    ManagerBehaviour<DialogManager>.Instance.SetDialogActions(confirmation:ConfirmSongChoice, denial:DenySongChoice, acknowledgement: null);
                     SceneManager.LoadScene("DialogBox", LoadSceneMode.Additive);
 
                     // The level is left unchanged here. The dialog continues the work through
@@ -1011,7 +1011,7 @@ public class UIMusicSelection : MonoBehaviour
             // Closing the dialog runs SongDownloadErrorHandle, which restores the previous
             // playlist, album and song.
             ManagerBehaviour<DialogManager>.Instance.SetNotification(StatusMessages.NoServerConnectionFunc());
-            ManagerBehaviour<DialogManager>.Instance.SetDialogActions(dialogAction1: null, dialogAction2: null, dialogCloser: SongDownloadErrorHandle);
+            ManagerBehaviour<DialogManager>.Instance.SetDialogActions(confirmation: null, denial: null, acknowledgement: SongDownloadErrorHandle);
             SceneManager.LoadScene("DialogBox", LoadSceneMode.Additive);
         }
     }
@@ -1230,7 +1230,7 @@ public class UIMusicSelection : MonoBehaviour
         songListInStart = false;
 
         // Retry the connection
-        ManagerBehaviour<ServerManager>.Instance.PerformDownloadTest(success: new System.Action<bool>(ProcessSongListDownloadRetry));
+        ManagerBehaviour<ServerManager>.Instance.PerformDownloadTest(action: new System.Action<bool>(ProcessSongListDownloadRetry));
     }
 
     /// <summary>
@@ -1251,7 +1251,7 @@ public class UIMusicSelection : MonoBehaviour
             ManagerBehaviour<DialogManager>.Instance.SetDecisionFlag(false);
             ManagerBehaviour<DialogManager>.Instance.SetNotification(StatusMessages.NoServerConnectionFunc());
             // Closing the dialog shows the refresh button again so the user can retry.
-            ManagerBehaviour<DialogManager>.Instance.SetDialogActions(dialogAction1: null, dialogAction2: null, dialogCloser: ResetDisconnectedUI);
+            ManagerBehaviour<DialogManager>.Instance.SetDialogActions(confirmation: null, denial: null, acknowledgement: ResetDisconnectedUI);
             SceneManager.LoadScene("DialogBox", LoadSceneMode.Additive);
         }
     }

@@ -371,7 +371,7 @@ public class UIObstacleSelection : MonoBehaviour {
     private List<ObstacleChoice> obstacleChoices;
 
     public void ColorDecorationIcons(Color color) {
-        if (levelController.GetMode() == EditorMode.Build) {
+        if (levelController.GetMode() == LevelController.Mode.Build) {
             for (int i = 0; i < objectPoolPanel.transform.childCount; ++i) {
                 // Child i lines up with obstacleChoices[i] because both are rebuilt together for
                 // the current page. The list is filled only in build mode, hence the mode check.

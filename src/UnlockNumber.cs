@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// so the last call wins. A changed language shows only on the next call, not on a label already
 /// showing.
 /// </summary>
-public class UnlockNumber : MonoBehaviour
+public partial class UnlockNumber : MonoBehaviour
 {
     /// <summary>
     /// All methods write to this one Text. It must be assigned before any of them runs, because

@@ -1,0 +1,145 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Runs level 13 as one timed script. Start sets the player's board mode and launches GradientStart;
+/// every spawn, colour and camera change follows from its waits. The level is 4 sections of
+/// 1.9 s beats; a section in another vehicle starts with the pickup that switches to it. It ends
+/// with EndLevelSpawn about 99 s after Start.
+/// </summary>
+public class Level13Script : MonoBehaviour
+{
+	public static bool Level13Bool = false;
+
+	public Animation BackgroundAnim;
+	public ParticleSystem mainParticles;
+	/// <summary>
+	/// PLAYERgameObject is only used in single-player, behind the multiplayer check in Start.
+	/// </summary>
+	public GameObject PLAYERgameObject, MAINgameObject;
+	public Animation mainAnim;
+	public Animation topCollideAnim;
+	public Animation bottomCollideAnim;
+	public GameObject SPAWNgameObject;
+
+	//Gradient Color
+	public Color blueColor = Color.red, greenColor = Color.red, purpleColor = Color.red, redColor = Color.red, whiteColor = Color.red;
+
+	public ParticleSystem cloudOfSmoke;
+	public Animation CameraAnim;
+
+	/// <summary>
+	/// One beat in scaled seconds. WaitForSeconds counts scaled time, so the pause menu freezes the
+	/// schedule.
+	/// </summary>
+	float beat = 1.9f;
+
+	void Start()
+	{
+		// In multiplayer the player starts in board mode already, so only single-player sets it.
+		if (!Multiplayer.isMultiplayer) PLAYERgameObject.GetComponent<DashPlayer>().boardFunc();
+		StartCoroutine(GradientStart());
+		// Practice mode gets green once here; Beat leaves the colours alone in practice.
+		if (DashPlayer.inPractice) mainParticles.startColor = greenColor;
+	}
+
+	/// <summary>
+	/// Each wait counts from the previous step, so changing one shifts every later step.
+	/// </summary>
+	IEnumerator GradientStart()
+	{
+		SpawnObjects spawn = SPAWNgameObject.GetComponent<SpawnObjects>();
+
+		BackgroundAnim.Play();
+		mainAnim.Play("FadeInSlow");
+		yield return new WaitForSeconds(beat);
+
+		// Board.
+		for (int i = 0; i < 12; i++)
+		{
+			Beat(i);
+			switch (i % 4)
+			{
+				case 0: spawn.BoardSpawn01(); break;
+				case 1: spawn.BoardSpawn02(); break;
+				case 2: spawn.BoardSpawn03(); break;
+				default: spawn.BoardSpawn04(); break;
+			}
+			yield return new WaitForSeconds(beat);
+		}
+
+		// Jetpack.
+		spawn.FlappyVehicleSpawn();
+		yield return new WaitForSeconds(beat);
+		for (int i = 0; i < 10; i++)
+		{
+			Beat(i);
+			switch (i % 3)
+			{
+				case 0: spawn.FlappySpawn01(); break;
+				case 1: spawn.FlappySpawn02(); break;
+				default: spawn.FlappySpawn03(); break;
+			}
+			if (i == 5) spawn.SecretKeySpawn();
+			yield return new WaitForSeconds(beat);
+		}
+
+		// Wave ship.
+		spawn.SpaceshipVehicleSpawn();
+		yield return new WaitForSeconds(beat);
+		for (int i = 0; i < 10; i++)
+		{
+			Beat(i);
+			switch (i % 3)
+			{
+				case 0: spawn.WaveSpawn01(); break;
+				case 1: spawn.WaveSpawn02(); break;
+				default: spawn.WaveSpawn03(); break;
+			}
+			yield return new WaitForSeconds(beat);
+		}
+
+		// Board to the end, faster.
+		spawn.BoardVehicleSpawn();
+		yield return new WaitForSeconds(beat);
+		for (int i = 0; i < 14; i++)
+		{
+			Beat(i);
+			switch (i % 4)
+			{
+				case 0: spawn.BoardSpawn05(); break;
+				case 1: spawn.BoardSpawn06(); break;
+				case 2: spawn.BoardSpawn07(); break;
+				default: spawn.BoardSpawn08(); break;
+			}
+			if (i == 0) spawn.SpeedBoost01Spawn();
+			if (i == 8) spawn.SecretDemonKeySpawn();
+			yield return new WaitForSeconds(beat);
+		}
+		// Two empty beats let the last obstacles pass before the end trigger comes in.
+		Beat(0);
+		yield return new WaitForSeconds(beat * 2);
+		CameraAnim.Play("CameraAnimMain");
+		spawn.EndLevelSpawn();
+	}
+
+	/// <summary>
+	/// The look of step i: background pulse, a camera clip, and outside practice a particle colour
+	/// with its matching gradient, cycling through five.
+	/// </summary>
+	void Beat(int i)
+	{
+		BackgroundAnim.Play();
+		CameraAnim.Play(i % 4 == 0 ? "CameraWubWub" : i % 4 == 1 ? "CameraWubWub2" : i % 4 == 2 ? "CameraZoom1" : "CameraAnimMain");
+		if (DashPlayer.inPractice) return;
+		MainGradientScript gradient = MAINgameObject.GetComponent<MainGradientScript>();
+		switch (i % 5)
+		{
+			case 0: mainParticles.startColor = blueColor; gradient.BlueGradient(); break;
+			case 1: mainParticles.startColor = purpleColor; gradient.PurpleGradient(); break;
+			case 2: mainParticles.startColor = greenColor; gradient.GreenGradient(); break;
+			case 3: mainParticles.startColor = redColor; gradient.RedGradient(); break;
+			default: mainParticles.startColor = whiteColor; gradient.AquaGradient(); break;
+		}
+	}
+}
