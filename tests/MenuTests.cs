@@ -14,6 +14,10 @@ namespace Tests
             Assert.Contains("closed: mainlandscapecanvas", output);
             Assert.DoesNotContain("engine error", output);
 
+            output = player.Run("click MainMenuButtonScript.CustomizeAll", "click BackButtonCustomizeAll.BackButton", "quit");
+            Assert.Contains("opened: customizeall", output);
+            Assert.Contains("opened: mainlandscapecanvas(Clone)", output);
+
             output = player.Run("click MainMenuButtonScript.audioBtn", "click MainMenuButtonScript.audioBtn", "click MainMenuButtonScript.TrophyRoom", "quit");
             Assert.Contains("saved mute = 0", output);
             Assert.Contains("saved mute = 1", output);
