@@ -18,13 +18,13 @@ public class EmailSystem : MonoBehaviour {
     private const string PASSWORD_RESET_FROM_ADDRESS = "accounts@game.example";
     private const string PASSWORD_RESET_PASSWORD     = "<PASSWORD_RESET_SMTP_PASSWORD>";
 
-    // The host on the server
-    private const string SERVER  = "smtp.gmail.com";
+    // The host on the server (the setting GAME_SMTP_HOST points it elsewhere)
+    private static readonly string SERVER = Environment.GetEnvironmentVariable("GAME_SMTP_HOST") ?? "smtp.gmail.com";
     /// <summary>
-    /// Port 587 is SMTP submission. With EnableSsl set, SmtpClient upgrades the connection with
-    /// STARTTLS.
+    /// Port 587 (unless the setting GAME_SMTP_PORT gives another) is SMTP submission. With EnableSsl
+    /// set, SmtpClient upgrades the connection with STARTTLS.
     /// </summary>
-    private const int PORT       = 587;
+    private static readonly int PORT = int.TryParse(Environment.GetEnvironmentVariable("GAME_SMTP_PORT"), out int port) ? port : 587;
 
     // The callback for sending mail
     private Action<string> sendingCallback;

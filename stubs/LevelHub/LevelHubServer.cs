@@ -9,6 +9,7 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging;
 
 namespace LevelHub
 {
@@ -19,6 +20,7 @@ namespace LevelHub
         public static WebApplication Build(string[] args)
         {
             WebApplicationBuilder builder = WebApplication.CreateBuilder(args);
+            builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
             int smtpPort = builder.Configuration.GetValue("smtp-port", 2525);
             string certFile = builder.Configuration["cert-file"] ?? Path.Combine(Path.GetTempPath(), "levelhub-smtp.pem");
             Accounts accounts = new Accounts();
@@ -62,7 +64,7 @@ namespace LevelHub
             app.MapGet("/mail/last", (string to) =>
             {
                 string body = mail.LastBody(to ?? string.Empty);
-                return body == null ? Results.NotFound("no mail for " + to) : Results.Text(body);
+                return body == null ? Results.Text("no mail for " + to, statusCode: 404) : Results.Text(body);
             });
             return app;
         }

@@ -64,7 +64,7 @@ namespace LevelHub
             {
                 mail = mails.LastOrDefault(m => m.To.Any(t => string.Equals(t, to.Trim(), StringComparison.OrdinalIgnoreCase)));
             }
-            return mail == null ? null : Body(mail.Data);
+            return mail == null ? null : Body(mail.Data).TrimEnd();
         }
 
         private static X509Certificate2 MakeCertificate()
