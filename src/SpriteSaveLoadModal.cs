@@ -73,7 +73,7 @@ public class SpriteSaveLoadModal : MonoBehaviour
             File.Delete(basePathForFiles + "/" + fileName.text + ".png");
         }
         File.WriteAllBytes(basePathForFiles + "/" + fileName.text + ".png", bytes);
-        Destroy(gameObject);        
+        DestroyModal();        
     }
 
     void LoadTexture()
@@ -85,7 +85,7 @@ public class SpriteSaveLoadModal : MonoBehaviour
             // PNG's size. If no file has that name, nothing is loaded.
             returnedTexture.LoadImage(bytes);
         }
-        Destroy(gameObject);    
+        DestroyModal();    
     }
 
     void GenerateThumbnails()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Text.Json;
@@ -12,6 +13,9 @@ namespace Tests
 
         public string Proxy { get; set; } = "http://127.0.0.1:9";
 
+        // More environment settings of the run, e.g. GAME_SMTP_HOST, GAME_SMTP_PORT, SSL_CERT_FILE.
+        public Dictionary<string, string> Settings { get; } = new Dictionary<string, string>();
+
         public string Run(params string[] commands)
         {
             var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "player.dll"))
@@ -22,6 +26,10 @@ namespace Tests
             };
             start.Environment["GAME_DATA"] = DataFolder;
             start.Environment["HTTP_PROXY"] = Proxy;
+            foreach (var setting in Settings)
+            {
+                start.Environment[setting.Key] = setting.Value;
+            }
             using Process process = Process.Start(start);
             process.StandardInput.WriteLine(string.Join("\n", commands));
             process.StandardInput.Close();

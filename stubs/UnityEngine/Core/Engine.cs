@@ -168,6 +168,11 @@ namespace UnityEngine
                         continue;
                     }
                     Type ft = f.FieldType;
+                    if (IsEvent(ft) && !ft.IsAbstract && f.GetValue(c) == null)
+                    {
+                        f.SetValue(c, Activator.CreateInstance(ft, true));
+                        continue;
+                    }
                     if (!typeof(Object).IsAssignableFrom(ft) || ft.Assembly != typeof(Object).Assembly || ft.IsAbstract || f.GetValue(c) != null)
                     {
                         continue;
@@ -399,7 +404,7 @@ namespace UnityEngine
                 else if (hasPose)
                 {
                     t.m_LocalPosition = position;
-                    t.m_LocalRotation = rotation;
+                    t.rotation = rotation;
                 }
                 else if (source.transform.parent != null)
                 {
@@ -480,6 +485,10 @@ namespace UnityEngine
                     if (Copyable(value))
                     {
                         f.SetValue(to, Remap(value, map));
+                    }
+                    else if (IsEvent(value.GetType()) && f.GetValue(to) == null)
+                    {
+                        f.SetValue(to, Activator.CreateInstance(value.GetType(), true));
                     }
                 }
             }

@@ -14,6 +14,8 @@ namespace UnityEngine
             Engine.Reset();
             SceneManager.Reset();
             Resources.Reset();
+            sceneParts.Clear();
+            prefabParts.Clear();
             Input.Reset();
             Time.Reset();
             Physics2D.Reset();
@@ -29,14 +31,55 @@ namespace UnityEngine
             SceneManager.buildList = names;
         }
 
+        private static readonly Dictionary<string, List<Action>> sceneParts = new Dictionary<string, List<Action>>();
+        private static readonly Dictionary<string, List<Action<GameObject>>> prefabParts = new Dictionary<string, List<Action<GameObject>>>();
+
         public static void RegisterScene(string name, Action build)
         {
-            SceneManager.builders[name] = build;
+            SceneManager.builders[name] = () =>
+            {
+                build();
+                if (sceneParts.TryGetValue(name, out List<Action> parts))
+                {
+                    parts.ForEach(part => part());
+                }
+            };
         }
 
         public static void RegisterPrefab(string path, Func<GameObject> build)
         {
-            Resources.builders[path] = build;
+            Resources.builders[path] = () =>
+            {
+                GameObject prefab = build();
+                if (prefabParts.TryGetValue(path, out List<Action<GameObject>> parts))
+                {
+                    parts.ForEach(part => part(prefab));
+                }
+                return prefab;
+            };
+        }
+
+        // Adds objects to a scene or a prefab after whichever builder is registered for it, so that several hosts' parts share one screen.
+        public static void ExtendScene(string name, Action part)
+        {
+            if (!sceneParts.ContainsKey(name))
+            {
+                sceneParts[name] = new List<Action>();
+            }
+            sceneParts[name].Add(part);
+            if (!SceneManager.builders.ContainsKey(name))
+            {
+                RegisterScene(name, () => { });
+            }
+        }
+
+        public static void ExtendPrefab(string path, Action<GameObject> part)
+        {
+            if (!prefabParts.ContainsKey(path))
+            {
+                prefabParts[path] = new List<Action<GameObject>>();
+            }
+            prefabParts[path].Add(part);
         }
 
         public static void SeedRandom(int seed)

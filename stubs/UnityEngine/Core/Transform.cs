@@ -36,7 +36,14 @@ namespace UnityEngine
         public Quaternion rotation
         {
             get { return m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
-            set { m_LocalRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
+            set { m_LocalRotation = m_Parent == null ? Unit(value) : Quaternion.Inverse(m_Parent.rotation) * Unit(value); }
+        }
+
+        // The engine stores rotations normalized; a zero quaternion (new Quaternion()) becomes the identity.
+        private static Quaternion Unit(Quaternion q)
+        {
+            float n = Mathf.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
+            return n < 1e-6f ? Quaternion.identity : new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
         }
 
         public Vector3 lossyScale
