@@ -1,4 +1,4 @@
-// The commands of the built-in levels: choose a level by number, pause a running level, see the lit trophies.
+// The commands of the built-in levels: choose a level by number, pause a running level, see the lit trophies and the customized looks.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -27,6 +27,19 @@ namespace Player
             }));
             Add("trophies", "the trophies the trophy room shows lit", a =>
                 output.WriteLine("lit: " + string.Join(" ", EngineHost.SceneObjects().Where(g => g.GetComponent<Image>() != null && g.GetComponent<Image>().sprite != null && g.GetComponent<Image>().sprite.name == "lit").Select(g => g.name))));
+            Add("looks", "the customized looks the screen shows: the sprite or texture each Assign class set", a =>
+            {
+                foreach (string look in EngineHost.SceneObjects().Where(g => g.GetComponents<MonoBehaviour>().Any(c => c.GetType().Name.StartsWith("Assign"))).Select(LookOf).Where(l => l != null).Distinct())
+                {
+                    output.WriteLine(look);
+                }
+            });
+        }
+
+        private static string LookOf(GameObject g)
+        {
+            Object shown = g.GetComponent<Image>()?.sprite ?? g.GetComponent<SpriteRenderer>()?.sprite ?? (Object)g.GetComponent<TrailRenderer>()?.material.mainTexture;
+            return shown != null ? $"{Path(g.transform)}: {shown.name}" : null;
         }
     }
 }

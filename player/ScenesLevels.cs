@@ -1,9 +1,11 @@
 // The built-in levels (scenes 3-21 and 27, one builder by level number), the level select, the trophy room (2)
 // and the prefabs these open. Spawned obstacles hang above the running line: a run that stays low passes under
-// them, a jump or flight into one is a hit. Endless levels spawn theirs in the running line.
+// them, a jump or flight into one is a hit. Endless levels spawn theirs in the running line. The Assign classes
+// show the looks saved by the customize screens (J7, J8) on the level, the player and the spawned pieces.
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -34,8 +36,13 @@ namespace Player
             EngineHost.RegisterPrefab("LevelCompleteCanvas", () => CompleteScreen<DashLevelCompleteScript>("LevelCompleteCanvas"));
             EngineHost.RegisterPrefab("LevelCompleteEndless", () => CompleteScreen<Level7CompleteCanvas>("LevelCompleteEndless"));
             EngineHost.RegisterPrefab("pausecanvas", () => { GameObject pause = Obj("pausecanvas"); pause.AddComponent<PauseDashScript>(); return pause; });
-            EngineHost.RegisterPrefab("Levels/Hazard", () => Pickup("Hazard", "Respawn", new Vector2(0.5f, 0.5f), new Vector2(0, 2f)));
-            EngineHost.RegisterPrefab("Levels/EndlessHazard", () => Pickup("Hazard", "EndlessRespawn", new Vector2(0.5f, 0.5f), Vector2.zero));
+            EngineHost.RegisterPrefab("Levels/Hazard", () => Pieces(Pickup("Hazard", "Respawn", new Vector2(0.5f, 0.5f), new Vector2(0, 2f))));
+            EngineHost.RegisterPrefab("Levels/EndlessHazard", () => Pieces(Pickup("Hazard", "EndlessRespawn", new Vector2(0.5f, 0.5f), Vector2.zero)));
+            for (int n = 1; n <= 4; n++)
+            {
+                string boost = "SpeedBoost0" + n;
+                EngineHost.RegisterPrefab("Levels/" + boost, () => Look(Obj(boost), boost, 5));
+            }
             foreach (string tag in new[] { "SecretKey", "DemonSecretKey", "NormalMode", "BoardMode", "FlappyMode", "SpaceshipMode", "FlyingcarMode" })
             {
                 EngineHost.RegisterPrefab("Levels/" + tag, () => Pickup(tag, tag, new Vector2(0.5f, 40f), Vector2.zero));
@@ -53,6 +60,7 @@ namespace Player
             GameObject ground = Obj("Ground");
             ground.transform.position = new Vector3(49990f, -1f, 0f);
             ground.AddComponent<BoxCollider2D>().size = new Vector2(100000f, 1f);
+            Look(ground, "FloorImage", 5);
 
             GameObject canvas = Obj("MainCanvas");
             canvas.tag = "MainCanvas";
@@ -111,19 +119,29 @@ namespace Player
             player.AddComponent<Controller2D>().collisionMask = 1;
             player.AddComponent<TrailRenderer>();
             player.AddComponent<AssignTrailColorWave>();
+            AssignTrailImage trail = player.AddComponent<AssignTrailImage>();
+            trail.rend = player.GetComponent<TrailRenderer>();
+            trail.colorSprites = Enumerable.Range(0, 8).Select(i => new Texture2D(1, 1) { name = "trail " + i }).ToArray();
+            GameObject particles = Obj("TrailParticles", player);
+            particles.AddComponent<AssignTrailColor>().particleSystem01 = particles.AddComponent<ParticleSystem>();
             player.AddComponent<FadePlayer>();
             DashPlayer dash = player.AddComponent<DashPlayer>();
             dash.player = player.transform;
             dash.ghostTrail = player.AddComponent<GhostSprites>();
-            dash.powerUpGO = Obj("PowerUp", player).AddComponent<AssignPowerUpColor>();
-            dash.powerUpGO2 = Obj("PowerUp2", player).AddComponent<AssignPowerUpColor>();
+            dash.powerUpGO = Look(Obj("PowerUp", player), "PowerUpImage", 8).AddComponent<AssignPowerUpColor>();
+            dash.powerUpGO2 = Look(Obj("PowerUp2", player), "PowerUpImage", 8).AddComponent<AssignPowerUpColor>();
+            dash.powerUpGO.thisRenderer = dash.powerUpGO.GetComponent<SpriteRenderer>();
+            dash.powerUpGO2.thisRenderer = dash.powerUpGO2.GetComponent<SpriteRenderer>();
             dash.MAINCANVASgameObject = canvas;
 
             main = Obj("MainGradient");
             main.AddComponent<Image>();
             main.AddComponent<MainGradientScript>();
             dash.MAINGRADIENTgameObject = main;
-            dash.BACKGROUNDIMAGEgameObject = Obj("BackgroundImage");
+            dash.BACKGROUNDIMAGEgameObject = Look(Obj("BackgroundImage"), "BackgroundImage", 10);
+            Look(Obj("BackgroundColor"), "BackgroundColor", 12);
+            Look(Obj("Sign"), "Sign", 5);
+            canvas.AddComponent<AssignSceneAnim>().thisRenderer = canvas.AddComponent<Animation>();
             GameObject music = Obj("Music");
             music.AddComponent<MusicOff>();
             music.AddComponent<PracticeMusic>();
@@ -151,7 +169,12 @@ namespace Player
                 {
                     f.SetValue(spawner, new[] { hazard });
                 }
-                else if (f.FieldType != typeof(Transform) || key.Contains("speed") || key.Contains("boost") || key.Contains("teleport") || key.Contains("doublejump") || key.Contains("upgrade"))
+                else if (f.FieldType == typeof(Transform) && (key.Contains("speed") || key.Contains("boost")))
+                {
+                    string digits = new string(key.Where(char.IsDigit).ToArray());
+                    f.SetValue(spawner, Prefab("Levels/SpeedBoost0" + (digits == "" ? 1 : (int.Parse(digits) - 1) % 4 + 1)));
+                }
+                else if (f.FieldType != typeof(Transform) || key.Contains("teleport") || key.Contains("doublejump") || key.Contains("upgrade"))
                 {
                     continue;
                 }
@@ -169,6 +192,28 @@ namespace Player
                 }
             }
             return spawn;
+        }
+
+        // A look chosen in the customize screens: the Assign class of that name on the object, with its renderer and
+        // placeholder sprites named as the customize screens name theirs (e.g. "speed boost01 2").
+        private static GameObject Look(GameObject go, string name, int count)
+        {
+            Component look = go.AddComponent(typeof(DashPlayer).Assembly.GetType("Assign" + name));
+            FieldInfo renderer = look.GetType().GetFields().First(f => f.FieldType == typeof(SpriteRenderer) || f.FieldType == typeof(Image));
+            renderer.SetValue(look, go.GetComponent(renderer.FieldType) ?? go.AddComponent(renderer.FieldType));
+            string kind = Regex.Replace(name, "(?<=.)([A-Z])", " $1").ToLowerInvariant();
+            SetField(look, "colorSprites", Enumerable.Range(0, count).Select(i => new Sprite { name = kind + " " + i }).ToArray());
+            return go;
+        }
+
+        // The level-look pieces of an obstacle group.
+        private static GameObject Pieces(GameObject group)
+        {
+            foreach (string piece in new[] { "Battery", "BatterySlow", "BatterySpeed", "BatteryTeleport", "GravityBall", "JumpPad", "UpPortal", "DownPortal" })
+            {
+                Look(Obj(piece, group), piece, 5);
+            }
+            return group;
         }
 
         private static Transform Prefab(string path)

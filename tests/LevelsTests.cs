@@ -108,6 +108,21 @@ namespace Tests
         }
 
         [Fact]
+        public void J7_J8_LevelShowsTheSavedLooks()
+        {
+            var player = new PlayerRun();
+            player.SaveInts(new { FirstTimer = 1, FirstTimer2 = 1, CurrentTrail = 2, CurrentPowerUpImage = 4, CurrentFloorImage = 1,
+                CurrentBackgroundColor = 5, CurrentSign = 3, CurrentJumpPad = 2, CurrentDownPortal = 1, CurrentSpeedBoost01 = 4 });
+            string output = player.Run("level 3", "run 30", "looks", "quit");
+            foreach (string look in new[] { "Player: trail 2", "Player/PowerUp: power up image 4", "Ground: floor image 1", "BackgroundColor: background color 5",
+                "Sign: sign 3", "Hazard(Clone)/JumpPad: jump pad 2", "Hazard(Clone)/DownPortal: down portal 1", "SpeedBoost01(Clone): speed boost01 4" })
+            {
+                Assert.Contains(look + "\n", output);
+            }
+            Assert.DoesNotContain("engine error", output);
+        }
+
+        [Fact]
         public void J13_TrophyRoomLightsEarnedTrophiesGrantsItsOwnOnceAndEndsInTheMenu()
         {
             var player = new PlayerRun();

@@ -6,9 +6,11 @@ using UnityEngine;
 internal class PhotonHandler : MonoBehaviour
 {
     internal readonly PhotonPlayer localPlayer = new PhotonPlayer();
+    internal readonly List<PhotonPlayer> others = new List<PhotonPlayer>();
     internal readonly Queue<Action> pending = new Queue<Action>();
     internal bool connected;
     internal bool inRoom;
+    internal int maxPlayers;
     internal int lastViewNumber;
     private float sinceSerialize;
 

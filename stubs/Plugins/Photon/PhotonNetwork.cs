@@ -1,5 +1,6 @@
 // Stand-in for Photon PUN classic: PhotonNetwork for one local client in process, with PUN's callbacks by name on the scene's behaviours (plain working replacement, no server).
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -26,7 +27,13 @@ public static class PhotonNetwork
         get
         {
             PhotonHandler client = PhotonHandler.Get();
-            return client.inRoom ? new PhotonPlayer[] { client.localPlayer } : new PhotonPlayer[0];
+            if (!client.inRoom)
+            {
+                return new PhotonPlayer[0];
+            }
+            List<PhotonPlayer> players = new List<PhotonPlayer> { client.localPlayer };
+            players.AddRange(client.others);
+            return players.ToArray();
         }
     }
 
@@ -68,6 +75,7 @@ public static class PhotonNetwork
         client.pending.Enqueue(() =>
         {
             client.inRoom = true;
+            client.maxPlayers = roomOptions.MaxPlayers;
             client.localPlayer.ID = 1;
             SendMonoMessage("OnCreatedRoom");
             SendMonoMessage("OnJoinedRoom");
