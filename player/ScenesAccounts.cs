@@ -196,7 +196,7 @@ namespace Player
             return canvas;
         }
 
-        private static GameObject MiniProfile(GameObject canvas, SearchMainMenu search)
+        public static GameObject MiniProfile(GameObject canvas, SearchMainMenu search)
         {
             GameObject panel = Obj("MiniProfile", canvas);
             panel.AddComponent<OutlineColorImageNumber>();

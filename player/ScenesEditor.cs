@@ -32,7 +32,7 @@ namespace Player
             new[] { "Rect" },
             new[] { "Rocket" },
             new[] { "Key", "DemonKey" },
-            new[] { "MoveTrigger" },
+            new[] { "MoveTrigger", "RotateTrigger", "FlashTrigger", "AppearTrigger" },
             new[] { "StartPos" },
         };
 
@@ -384,6 +384,7 @@ namespace Player
                 bool fixedPart = category == ObstacleCategoryKey.Keys;
                 Set(obstacle, "canBeDeleted", !fixedPart);
                 Set(obstacle, "canBeColored", category == ObstacleCategoryKey.Decorations);
+                Set(obstacle, "alwaysRotating", name == "Saw");
                 go.AddComponent<SpriteRenderer>();
                 GameObject body = Scenes.Obj("Collider", go);
                 body.layer = LayerMask.NameToLayer("Obstacle");
@@ -392,6 +393,20 @@ namespace Player
                 {
                     body.tag = "Respawn";
                     body.GetComponent<BoxCollider2D>().isTrigger = true;
+                }
+                if (category == ObstacleCategoryKey.Triggers)
+                {
+                    // A trigger fires when the player enters its collider, so its Trigger sits beside the collider.
+                    body.GetComponent<BoxCollider2D>().isTrigger = true;
+                    Set(body.AddComponent<Trigger>(), "type", System.Enum.Parse<Trigger.TriggerType>(name.Replace("Trigger", "")));
+                }
+                if (fixedPart)
+                {
+                    // The keys: DashPlayer counts a grab by the tag, the key's script (read by DownloadedLevel) hides it.
+                    body.tag = name == "Key" ? "SecretKey" : "DemonSecretKey";
+                    body.GetComponent<BoxCollider2D>().isTrigger = true;
+                    body.AddComponent<SpriteRenderer>();
+                    body.AddComponent(name == "Key" ? typeof(SecretKeyScript) : typeof(SecretDemonKeyScript));
                 }
                 return go;
             });
@@ -450,6 +465,7 @@ namespace Player
         {
             GameObject player = Scenes.Obj("Player");
             player.tag = "Player";
+            player.layer = Scenes.PlayerLayer;
             player.AddComponent<BoxCollider2D>();
             player.AddComponent<Rigidbody2D>();
             player.AddComponent<Controller2D>().collisionMask = 1;

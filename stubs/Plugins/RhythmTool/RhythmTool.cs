@@ -1,4 +1,4 @@
-// Stand-in for the RhythmTool add-on: analyses a song's samples into frames with onsets and plays it through the object's AudioSource (plain working replacement).
+// Stand-in for the RhythmTool add-on: analyses a song's samples into frames with onsets, plays it through the object's AudioSource and announces each onset it passes on the object's RhythmEventProvider (plain working replacement).
 using UnityEngine;
 
 public class RhythmTool : MonoBehaviour
@@ -13,6 +13,7 @@ public class RhythmTool : MonoBehaviour
     private bool readySent;
     private bool playing;
     private bool paused;
+    private int announcedFrame;
 
     public bool songLoaded { get; private set; }
 
@@ -56,7 +57,8 @@ public class RhythmTool : MonoBehaviour
                 average += energy[p];
             }
             average = f > from ? average / (f - from) : 0f;
-            onsets[f] = energy[f] > 1.5f * average && energy[f] > 0.0001f;
+            // A beat is the first frame of a rise, so one click gives one onset.
+            onsets[f] = energy[f] > 1.5f * average && energy[f] > 0.0001f && (f == 0 || !onsets[f - 1]);
         }
         currentFrame = 0;
     }
@@ -103,6 +105,21 @@ public class RhythmTool : MonoBehaviour
         playing = false;
         paused = false;
         currentFrame = 0;
+        announcedFrame = -1;
+    }
+
+    // The onsets between the last frame announced and this one, in order.
+    private void Announce(int frame)
+    {
+        RhythmEventProvider provider = GetComponent<RhythmEventProvider>();
+        for (int f = announcedFrame + 1; f <= frame; f++)
+        {
+            if (onsets[f] && provider != null)
+            {
+                provider.onOnset.Invoke(f);
+            }
+        }
+        announcedFrame = Mathf.Max(announcedFrame, frame);
     }
 
     private AudioSource Source()
@@ -129,6 +146,7 @@ public class RhythmTool : MonoBehaviour
         {
             AudioSource source = Source();
             currentFrame = Mathf.Min(totalFrames, (int)(source.time / frameLength));
+            Announce(Mathf.Min(currentFrame, totalFrames - 1));
             if (!source.isPlaying || currentFrame >= totalFrames)
             {
                 playing = false;
