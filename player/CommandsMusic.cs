@@ -1,4 +1,4 @@
-// The music screens' commands: choose from the song lists, tap music lines along with the song, list the lines.
+// The music screens' commands: choose from the song lists, tap music lines along with the song, list the lines, set a line's effects, list triggers and watch them fire in a playtest.
 using System.Globalization;
 using System.Linq;
 using UnityEngine;

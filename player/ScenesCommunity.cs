@@ -233,18 +233,6 @@ namespace Player
             return canvas;
         }
 
-        private static T Organizer<T>(string field, System.Array values, string field2 = null) where T : ScriptableObject
-        {
-            T organizer = ScriptableObject.CreateInstance<T>();
-            Set(organizer, "names", new[] { typeof(T).Name + "0" });
-            Set(organizer, field, values);
-            if (field2 != null)
-            {
-                Set(organizer, field2, values);
-            }
-            return organizer;
-        }
-
         // Scene PlayerLevel: the camera, the ground, the runner and the level object that DownloadedLevel builds from the chosen entry.
         public static void PlayerLevel()
         {
@@ -299,15 +287,7 @@ namespace Player
             GameObject levelObject = Obj("DownloadedLevel");
             AudioSource music = levelObject.AddComponent<AudioSource>();
             levelObject.AddComponent<PracticeMusic>();
-            ScriptableObjectController organizers = levelObject.AddComponent<ScriptableObjectController>();
-            Set(organizers, "obstacleCategorizer", LevelEditorScene.Categorizer);
-            Set(organizers, "spikesColorOrganizer", LevelEditorScene.SpikesColors);
-            Set(organizers, "bgColorOrganizer", Organizer<BGColorOrganizer>("backgrounds", new Sprite[] { new Sprite() }));
-            Set(organizers, "bgAnimOrganizer", Organizer<BGAnimationOrganizer>("animations", new[] { new AnimationClip() }));
-            Set(organizers, "whiteBGAnimOrganizer", Organizer<WhiteBGAnimOrganizer>("animations", new[] { new AnimationClip() }));
-            Set(organizers, "cameraAnimOrganizer", Organizer<CameraAnimationOrganizer>("previewAnimations", new[] { new AnimationClip() }, "gameAnimations"));
-            Set(organizers, "topSpikesAnimOrganizer", Organizer<TopSpikesAnimationOrganizer>("previewAnimations", new[] { new AnimationClip() }, "gameAnimations"));
-            Set(organizers, "bottomSpikesAnimOrganizer", Organizer<BottomSpikesAnimationOrganizer>("previewAnimations", new[] { new AnimationClip() }, "gameAnimations"));
+            MusicScene.Organizers(levelObject.AddComponent<ScriptableObjectController>());
             DownloadedLevel level = levelObject.AddComponent<DownloadedLevel>();
             Set(level, "audioSource", music);
             Set(level, "player", player);

@@ -255,15 +255,7 @@ namespace Player
             level.AddComponent<RhythmEventProvider>();
             CustomLevel custom = level.AddComponent<CustomLevel>();
             level.AddComponent<LevelController>();
-            ScriptableObjectController organizers = level.AddComponent<ScriptableObjectController>();
-            Set(organizers, "obstacleCategorizer", Categorizer);
-            Set(organizers, "spikesColorOrganizer", SpikesColors);
-            Set(organizers, "bgColorOrganizer", Organizer<BGColorOrganizer>(("backgrounds", new Sprite[] { new Sprite() })));
-            Set(organizers, "bgAnimOrganizer", Organizer<BGAnimationOrganizer>(("animations", Clips(1))));
-            Set(organizers, "whiteBGAnimOrganizer", Organizer<WhiteBGAnimOrganizer>(("animations", Clips(1))));
-            Set(organizers, "cameraAnimOrganizer", Organizer<CameraAnimationOrganizer>(("previewAnimations", Clips(1)), ("gameAnimations", Clips(1))));
-            Set(organizers, "topSpikesAnimOrganizer", Organizer<TopSpikesAnimationOrganizer>(("previewAnimations", Clips(1)), ("gameAnimations", Clips(1))));
-            Set(organizers, "bottomSpikesAnimOrganizer", Organizer<BottomSpikesAnimationOrganizer>(("previewAnimations", Clips(1)), ("gameAnimations", Clips(1))));
+            MusicScene.Organizers(level.AddComponent<ScriptableObjectController>());
             custom.musicLine = Prefab("Level Editor/MusicLine", () =>
             {
                 GameObject line = Scenes.Obj("MusicLine");
@@ -279,33 +271,6 @@ namespace Player
             Set(custom, "demonKeyPrefab", Obstacle(ObstacleCategoryKey.Keys, 1));
             Set(custom, "startPos", Obstacle(ObstacleCategoryKey.StartPos, 0));
             return level;
-        }
-
-        private static AnimationClip[] Clips(int n)
-        {
-            AnimationClip[] clips = new AnimationClip[n];
-            for (int i = 0; i < n; i++)
-            {
-                clips[i] = new AnimationClip { name = "Clip" + i };
-            }
-            return clips;
-        }
-
-        private static T Organizer<T>(params (string field, System.Array values)[] arrays) where T : ScriptableObject
-        {
-            T organizer = ScriptableObject.CreateInstance<T>();
-            int n = arrays[0].values.Length;
-            string[] names = new string[n];
-            for (int i = 0; i < n; i++)
-            {
-                names[i] = typeof(T).Name + i;
-            }
-            Set(organizer, "names", names);
-            foreach (var (field, values) in arrays)
-            {
-                Set(organizer, field, values);
-            }
-            return organizer;
         }
 
         private static SpikesColorOrganizer spikesColors;

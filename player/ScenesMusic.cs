@@ -14,7 +14,6 @@ namespace Player
             EngineHost.RegisterScene("Extra Options", MusicScene.ExtraOptions);
             EngineHost.RegisterScene("Music Line Effects", MusicScene.MusicLineEffects);
             EngineHost.RegisterScene("Trigger Menu", MusicScene.TriggerMenu);
-            EngineHost.ExtendPrefab("Level Editor/LevelBase", MusicScene.Effects);
             EngineHost.ExtendPrefab("Level Editor/MusicLine", MusicScene.Line);
         }
     }
@@ -179,10 +178,12 @@ namespace Player
             clip.SetData(samples, 0);
         }
 
-        // The music lines' effects: option 0 of each list keeps what the line before set, then two choices.
-        public static void Effects(GameObject level)
+        // The level's assets, for the editor's level and the downloaded one: the palette, the spike designs and the music
+        // lines' effects (option 0 of each effect list keeps what the line before set, then two choices).
+        public static void Organizers(ScriptableObjectController organizers)
         {
-            ScriptableObjectController organizers = level.GetComponent<ScriptableObjectController>();
+            LevelEditorScene.Set(organizers, "obstacleCategorizer", LevelEditorScene.Categorizer);
+            LevelEditorScene.Set(organizers, "spikesColorOrganizer", LevelEditorScene.SpikesColors);
             string[] backgrounds = { "Same", "Blue", "Pink" };
             LevelEditorScene.Set(organizers, "bgColorOrganizer", Organizer<BGColorOrganizer>(backgrounds, ("backgrounds", Choices<Sprite>(backgrounds, "Background"))));
             string[] pulses = { "None", "Pulse", "Wave" };
