@@ -16,7 +16,7 @@ namespace Player
             Add("song", "Playlist N [Album]: choose song N of that playlist (Originals, Prirozo, Tasty; Tasty takes the album's number too)", a => Report(() => ChooseSong(a), 3f));
             Add("tap", "tap the line panel once (a music line at the song's current time)", a => Report(() => Find<UIMusicLineOptions>().GenerateMusicLine(null), 0f));
             Add("generate", "start line generation and play the song to its end, tapping a line on each beat heard", a => Report(() => TapAlong()));
-            Add("spikes", "N: choose spike row design N in the style menu", a => Report(() => LevelEditorScene.Get<Dropdown>(Find<UIExtraOptions>(), "spikeRowColorSelector").value = int.Parse(a[0]) - 1));
+            Add("spikes", "N: choose spike row design N in the style menu", a => Report(() => Scenes.Get<Dropdown>(Find<UIExtraOptions>(), "spikeRowColorSelector").value = int.Parse(a[0]) - 1));
             Add("colour", "R G B: set the colour picker (0-1 each)", a => Report(() => Find<uCPf.ColorPicker>().color = new Color(Number(a[0]), Number(a[1]), Number(a[2]))));
             Add("style", "the level style the editor holds and what its playtest shows", a => Style());
             Add("lines", "the level's music lines: ID, time, position and effects", a => Lines());
@@ -33,7 +33,7 @@ namespace Player
 
         private static Dropdown List(string name)
         {
-            Transform lists = LevelEditorScene.Get<GameObject>(Find<UIMusicSelection>(), "playlistContainer").transform;
+            Transform lists = Scenes.Get<GameObject>(Find<UIMusicSelection>(), "playlistContainer").transform;
             return Enumerable.Range(0, lists.childCount).Select(i => lists.GetChild(i)).First(t => t.name == name).GetComponent<Dropdown>();
         }
 
@@ -74,7 +74,7 @@ namespace Player
         // Until the song's loading screen has closed.
         private static void WaitForDownload()
         {
-            GameObject loading = LevelEditorScene.Get<GameObject>(Find<UIMusicSelection>(), "musicLoadingScreen");
+            GameObject loading = Scenes.Get<GameObject>(Find<UIMusicSelection>(), "musicLoadingScreen");
             EngineHost.RunFrames(1);
             EngineHost.RunUntil(() => !loading.activeSelf, 60 * 60);
         }
@@ -103,8 +103,8 @@ namespace Player
             UIEditorMode editor = Find<UIEditorMode>();
             UIPlaytestMode playtest = editor.GetComponent<UIPlaytestMode>();
             output.WriteLine($"vehicle {editor.GetVehicleChoice()} ground {editor.GetGroundChoice()} background {editor.GetWhiteBackgroundDesignChoice()} colour slot {editor.GetCurrentColorIndex()}: {editor.GetDecorationColors()[editor.GetCurrentColorIndex()]}");
-            output.WriteLine($"shown: {LevelEditorScene.Get<GameObject>(playtest, "floor").transform.GetChild(0).GetComponent<SpriteRenderer>().sprite?.name}, "
-                + $"{LevelEditorScene.Get<Image>(playtest, "backgroundPattern").overrideSprite?.name}, {LevelEditorScene.Get<GameObject>(playtest, "topSpikeContainer").name}");
+            output.WriteLine($"shown: {Scenes.Get<GameObject>(playtest, "floor").transform.GetChild(0).GetComponent<SpriteRenderer>().sprite?.name}, "
+                + $"{Scenes.Get<Image>(playtest, "backgroundPattern").overrideSprite?.name}, {Scenes.Get<GameObject>(playtest, "topSpikeContainer").name}");
         }
 
         private void Lines()
@@ -123,10 +123,10 @@ namespace Player
         private void Shown()
         {
             UIPlaytestMode playtest = Find<UIPlaytestMode>();
-            string Clip(string field) => LevelEditorScene.Get<Animation>(playtest, field).clip?.name ?? "none";
+            string Clip(string field) => Scenes.Get<Animation>(playtest, field).clip?.name ?? "none";
             output.WriteLine(string.Format(CultureInfo.InvariantCulture, "background {0}, background animation {1}, pattern animation {2}, camera animation {3}, spikes {4}/{5}, particles {6}, time scale {7:0.0}",
-                LevelEditorScene.Get<Image>(playtest, "backgroundGradient").overrideSprite?.name ?? "none", Clip("backgroundAnimation"), Clip("patternAnimation"), Clip("cameraAnimation"),
-                Clip("topSpikes"), Clip("bottomSpikes"), LevelEditorScene.Get<ParticleSystem>(playtest, "mainParticles").startColor, Time.timeScale));
+                Scenes.Get<Image>(playtest, "backgroundGradient").overrideSprite?.name ?? "none", Clip("backgroundAnimation"), Clip("patternAnimation"), Clip("cameraAnimation"),
+                Clip("topSpikes"), Clip("bottomSpikes"), Scenes.Get<ParticleSystem>(playtest, "mainParticles").startColor, Time.timeScale));
         }
 
         private void Triggers()

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using static Player.Scenes;
 
 namespace Player
 {
@@ -20,11 +21,6 @@ namespace Player
     // Kept in a class of its own so that its helpers do not clash with other areas' builders.
     public static class AccountScreens
     {
-        private static GameObject Obj(string name, GameObject parent = null)
-        {
-            return Scenes.Obj(name, parent);
-        }
-
         // The main menu's account part, beside its canvas (so it stays when the canvas is swapped): the user button
         // (PlayerProfile and CheckRegister on one object) and the profile panel with its screens.
         public static GameObject Account()
@@ -178,16 +174,16 @@ namespace Player
             {
                 time.Add(Obj("TimeHighlight" + i, search.searchMenu));
             }
-            SetField(search, "difficultyHighlights", difficulty);
-            SetField(search, "timeHighlights", time);
-            SetField(search, "difficultyIcons", new List<Sprite>(BlankSprites(7)));
+            Set(search, "difficultyHighlights", difficulty);
+            Set(search, "timeHighlights", time);
+            Set(search, "difficultyIcons", new List<Sprite>(Scenes.Sprites("difficulty", 7)));
             search.searchResults = Obj("SearchResults", canvas);
             search.resultsRect = Obj("Results", search.searchResults);
             search.pageText = Obj("Page", search.searchResults).AddComponent<Text>();
             search.leftButton = Obj("Left", search.searchResults);
             search.rightButton = Obj("Right", search.searchResults);
-            SetField(search, "searchResultsSpinner", Obj("Spinner", search.searchResults));
-            SetField(search, "searchResultsBackButton", Obj("Back", search.searchResults));
+            Set(search, "searchResultsSpinner", Obj("Spinner", search.searchResults));
+            Set(search, "searchResultsBackButton", Obj("Back", search.searchResults));
             search.numResultsPerPage = 10;
             search.userSearchResultPrefab = Resources.Load<GameObject>("Accounts/UserResult");
             search.miniProfile = MiniProfile(canvas, search);
@@ -231,9 +227,9 @@ namespace Player
             mini.userLevelsSectionLeftButton = Obj("Left", levels);
             mini.userLevelsSectionRightButton = Obj("Right", levels);
             mini.userLevelsSectionPageText = Obj("Page", levels).AddComponent<Text>();
-            mini.difficultyIcons = BlankSprites(7);
+            mini.difficultyIcons = Scenes.Sprites("difficulty", 7);
             mini.numResultsPerPage = 10;
-            SetField(mini, "searchMenu", search);
+            Set(mini, "searchMenu", search);
             levels.SetActive(false);
             mini.userLevelsSectionSpinner.SetActive(false);
             return panel;
@@ -247,11 +243,11 @@ namespace Player
             SearchResultUser result = row.AddComponent<SearchResultUser>();
             foreach (string name in new[] { "username", "exp", "secretKey", "demonKey", "trophies", "features" })
             {
-                SetField(result, name + "Text", Obj(char.ToUpper(name[0]) + name.Substring(1), row).AddComponent<Text>());
+                Set(result, name + "Text", Obj(char.ToUpper(name[0]) + name.Substring(1), row).AddComponent<Text>());
             }
-            SetField(result, "characterOutline", Pref<CustomizeCharacterPref>(row, "CharacterOutline", 150).GetComponent<Image>());
-            SetField(result, "boardOutline", Pref<CustomizeCharacterBoardPref>(row, "BoardOutline", 150).GetComponent<Image>());
-            SetField(result, "jetpackOutline", Pref<CustomizeCharacterJetpackPref>(row, "JetpackOutline", 150).GetComponent<Image>());
+            Set(result, "characterOutline", Pref<CustomizeCharacterPref>(row, "CharacterOutline", 150).GetComponent<Image>());
+            Set(result, "boardOutline", Pref<CustomizeCharacterBoardPref>(row, "BoardOutline", 150).GetComponent<Image>());
+            Set(result, "jetpackOutline", Pref<CustomizeCharacterJetpackPref>(row, "JetpackOutline", 150).GetComponent<Image>());
             return row;
         }
 
@@ -275,18 +271,8 @@ namespace Player
 
         private static T Sprites<T>(T pref, int count) where T : Component
         {
-            typeof(T).GetField("colorSprites").SetValue(pref, BlankSprites(count));
+            Set(pref, "colorSprites", Scenes.Sprites(typeof(T).Name, count));
             return pref;
-        }
-
-        private static Sprite[] BlankSprites(int count)
-        {
-            Sprite[] sprites = new Sprite[count];
-            for (int i = 0; i < count; i++)
-            {
-                sprites[i] = new Sprite();
-            }
-            return sprites;
         }
 
         private static OutlineColorImageNumber Outline(GameObject parent, string name)
@@ -295,11 +281,6 @@ namespace Player
             OutlineColorImageNumber outline = go.AddComponent<OutlineColorImageNumber>();
             outline.thisRenderer = go.AddComponent<Image>();
             return outline;
-        }
-
-        private static void SetField(object target, string name, object value)
-        {
-            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
         }
     }
 }

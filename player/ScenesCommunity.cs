@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using static Player.Scenes;
 
 namespace Player
 {
@@ -10,7 +11,7 @@ namespace Player
     {
         static partial void RegisterCommunity()
         {
-            EngineHost.ExtendScene("Boot", () => LevelEditorScene.Set(Object.FindObjectOfType<GameManager>(), "musicOrganizer", CommunityScreens.Songs()));
+            EngineHost.ExtendScene("Boot", () => Scenes.Set(Object.FindObjectOfType<GameManager>(), "musicOrganizer", CommunityScreens.Songs()));
             EngineHost.RegisterPrefab("Community/LevelResult", CommunityScreens.LevelResult);
             EngineHost.RegisterPrefab("Community/EndLevel", CommunityScreens.EndLevel);
             EngineHost.ExtendPrefab("searchcanvas", CommunityScreens.SearchLevels);
@@ -32,26 +33,9 @@ namespace Player
 
     public static class CommunityScreens
     {
-        private static GameObject Obj(string name, GameObject parent = null)
-        {
-            return Scenes.Obj(name, parent);
-        }
-
-        private static GameObject Hidden(string name, GameObject parent)
-        {
-            GameObject go = Obj(name, parent);
-            go.SetActive(false);
-            return go;
-        }
-
         private static T UI<T>(string name, GameObject parent) where T : Component
         {
             return LevelEditorScene.UI<T>(name, parent);
-        }
-
-        private static void Set(object target, string field, object value)
-        {
-            LevelEditorScene.Set(target, field, value);
         }
 
         private static List<Sprite> Icons(int n)
@@ -252,7 +236,7 @@ namespace Player
             floorDesign.colorSprites = Icons(5).ToArray();
             floorDesign.thisRenderer = floorImage;
 
-            DashPlayer player = Runner();
+            DashPlayer player = LevelEditorScene.Runner();
             follow.target = player.transform;
             player.transform.position = new Vector3(0f, 0.5f, 0f);
 
@@ -310,33 +294,6 @@ namespace Player
             Set(level, "fadeInCollider", fadeInCollider);
             Set(level, "attemptsCounter", tries);
             levelObject.AddComponent<PlayOnLoad>();
-        }
-
-        // The runner of a downloaded level, with the objects DashPlayer looks up.
-        private static DashPlayer Runner()
-        {
-            GameObject player = Obj("Player");
-            player.tag = "Player";
-            player.layer = Scenes.PlayerLayer;
-            player.AddComponent<BoxCollider2D>();
-            player.AddComponent<Rigidbody2D>();
-            player.AddComponent<Controller2D>().collisionMask = 1;
-            player.AddComponent<FadePlayer>();
-            player.AddComponent<TrailRenderer>();
-            DashPlayer dash = player.AddComponent<DashPlayer>();
-            dash.player = player.transform;
-            dash.ghostTrail = player.AddComponent<GhostSprites>();
-            dash.powerUpGO = UI<AssignPowerUpColor>("PowerUp", player);
-            dash.powerUpGO2 = UI<AssignPowerUpColor>("PowerUp2", player);
-            GameObject music = Obj("Music");
-            music.AddComponent<MusicOff>();
-            music.AddComponent<PracticeMusic>();
-            dash.MUSICgameObject = music;
-            GameObject audio = Obj("PLAY AUDIO");
-            audio.AddComponent<PlayAudioDash>();
-            audio.AddComponent<VictoryMusic>();
-            dash.AUDIOgameObject = audio;
-            return dash;
         }
     }
 }

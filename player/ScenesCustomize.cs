@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using static Player.Scenes;
 
 namespace Player
 {
@@ -236,27 +237,9 @@ namespace Player
                 return go;
             }
 
-            private static GameObject Hidden(string name, GameObject parent)
-            {
-                GameObject go = Obj(name, parent);
-                go.SetActive(false);
-                return go;
-            }
-
-            // Blank placeholder sprites named after what they stand for, e.g. "trail 3".
-            private static Sprite[] Sprites(string kind, int count)
-            {
-                return Enumerable.Range(0, count).Select(i => new Sprite { name = kind + " " + i }).ToArray();
-            }
-
             private static string Words(string name)
             {
                 return string.Concat(name.Select((ch, i) => i > 0 && char.IsUpper(ch) ? " " + char.ToLower(ch) : char.ToLower(ch).ToString()));
-            }
-
-            private static void Set(object target, string field, object value)
-            {
-                target.GetType().GetField(field)?.SetValue(target, value);
             }
         }
     }

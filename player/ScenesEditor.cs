@@ -5,6 +5,7 @@ using GridFramework.Grids;
 using GridFramework.Renderers.Rectangular;
 using UnityEngine;
 using UnityEngine.UI;
+using static Player.Scenes;
 
 namespace Player
 {
@@ -40,26 +41,6 @@ namespace Player
 
         public static UIPreEditor Editor { get; private set; }
 
-        // Sets a serialized field as the scene's inspector would.
-        public static object Set(object target, string field, object value)
-        {
-            for (System.Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    f.SetValue(target, value);
-                    return value;
-                }
-            }
-            throw new System.MissingFieldException(target.GetType().Name, field);
-        }
-
-        public static T Get<T>(object target, string field)
-        {
-            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
-        }
-
         // A prefab: built once outside any scene, as Instantiate's original.
         public static GameObject Prefab(string path, System.Func<GameObject> build)
         {
@@ -78,13 +59,6 @@ namespace Player
         public static T UI<T>(string name, GameObject parent) where T : Component
         {
             return Scenes.Obj(name, parent).AddComponent<T>();
-        }
-
-        private static GameObject Hidden(string name, GameObject parent)
-        {
-            GameObject go = Scenes.Obj(name, parent);
-            go.SetActive(false);
-            return go;
         }
 
         // The level editor's menu, opened from the customize screen.
@@ -426,7 +400,7 @@ namespace Player
         }
 
         // The player that a playtest runs, with the objects DashPlayer looks up.
-        private static DashPlayer Runner()
+        public static DashPlayer Runner()
         {
             GameObject player = Scenes.Obj("Player");
             player.tag = "Player";

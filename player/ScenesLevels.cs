@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
+using static Player.Scenes;
 
 namespace Player
 {
@@ -94,15 +95,15 @@ namespace Player
             GameObject script = Obj("LevelScript");
             Component level = script.AddComponent(typeof(DashPlayer).Assembly.GetType("Level" + n + "Script"));
             dash.LEVELSCRIPTgameObject = script;
-            SetField(level, "PLAYERgameObject", dash.gameObject);
-            SetField(level, "MAINgameObject", main);
-            SetField(level, "SPAWNgameObject", spawnType == typeof(SpawnObjects) && n == 20 ? (object)spawn.GetComponent<SpawnObjects>() : spawn);
-            SetField(level, "main", main.GetComponent<MainGradientScript>());
+            Set(level, "PLAYERgameObject", dash.gameObject);
+            Set(level, "MAINgameObject", main);
+            Set(level, "SPAWNgameObject", spawnType == typeof(SpawnObjects) && n == 20 ? (object)spawn.GetComponent<SpawnObjects>() : spawn);
+            Set(level, "main", main.GetComponent<MainGradientScript>());
             if (n == 12)
             {
-                SetField(level, "SPAWNgameObject2", Spawner(dash.gameObject, "Spawner2", typeof(SpawnObjects), n));
-                SetField(level, "leftArm", Obj("LeftArm", script).AddComponent<ArmSpawnScript>().gameObject);
-                SetField(level, "rightArm", Obj("RightArm", script).AddComponent<ArmSpawnScript>().gameObject);
+                Set(level, "SPAWNgameObject2", Spawner(dash.gameObject, "Spawner2", typeof(SpawnObjects), n));
+                Set(level, "leftArm", Obj("LeftArm", script).AddComponent<ArmSpawnScript>().gameObject);
+                Set(level, "rightArm", Obj("RightArm", script).AddComponent<ArmSpawnScript>().gameObject);
             }
             FillMissing(level, script);
             return script;
@@ -202,7 +203,7 @@ namespace Player
             FieldInfo renderer = look.GetType().GetFields().First(f => f.FieldType == typeof(SpriteRenderer) || f.FieldType == typeof(Image));
             renderer.SetValue(look, go.GetComponent(renderer.FieldType) ?? go.AddComponent(renderer.FieldType));
             string kind = Regex.Replace(name, "(?<=.)([A-Z])", " $1").ToLowerInvariant();
-            SetField(look, "colorSprites", Enumerable.Range(0, count).Select(i => new Sprite { name = kind + " " + i }).ToArray());
+            Set(look, "colorSprites", Sprites(kind, count));
             return go;
         }
 
@@ -251,11 +252,11 @@ namespace Player
             T complete = screen.AddComponent<T>();
             GameObject audio = Obj("Audio", screen);
             audio.AddComponent<PlayAudioDash>();
-            SetField(complete, "AUDIOgameObject", audio);
-            SetField(complete, "LEVELCOMPLETEgameObject", screen);
-            SetField(complete, "text1", Obj("Text1", screen).AddComponent<Text>());
-            SetField(complete, "text2", Obj("Text2", screen).AddComponent<Text>());
-            SetField(complete, "NextLevelGO", Obj("NextLevel", screen));
+            Set(complete, "AUDIOgameObject", audio);
+            Set(complete, "LEVELCOMPLETEgameObject", screen);
+            Set(complete, "text1", Obj("Text1", screen).AddComponent<Text>());
+            Set(complete, "text2", Obj("Text2", screen).AddComponent<Text>());
+            Set(complete, "NextLevelGO", Obj("NextLevel", screen));
             ((GameObject)typeof(T).GetField("NextLevelGO").GetValue(complete)).SetActive(false);
             TriesCounterEND tries = screen.AddComponent<TriesCounterEND>();
             tries.txt = Obj("Tries", screen).AddComponent<Text>();
@@ -295,20 +296,11 @@ namespace Player
             {
                 GameObject trophy = Obj(t.Name, canvas);
                 trophy.AddComponent<Image>();
-                SetField(trophy.AddComponent(t), "sprite", lit);
+                Set(trophy.AddComponent(t), "sprite", lit);
             }
             GameObject end = Pickup("EndTrophyRoom", "Untagged", new Vector2(0.5f, 40f), Vector2.zero);
             end.transform.position = new Vector3(30f, 0f, 0f);
             end.AddComponent<EndTrophyRoom>();
-        }
-
-        private static void SetField(object target, string field, object value)
-        {
-            FieldInfo f = target.GetType().GetField(field);
-            if (f != null && value != null && f.FieldType.IsInstanceOfType(value))
-            {
-                f.SetValue(target, value);
-            }
         }
 
         // The script's own-class and add-on fields that nothing set get an object with that component, as the scene gave them.

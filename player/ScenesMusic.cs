@@ -23,18 +23,8 @@ namespace Player
         // The original songs stand in as click tracks (beats per minute), slow enough that every beat gives a line.
         private static readonly int[] OriginalTempos = { 50, 40 };
 
-        public static readonly Sprite[] Grounds = Sprites("Ground", 5);
-        public static readonly Sprite[] Backgrounds = Sprites("Background", 10);
-
-        private static Sprite[] Sprites(string name, int n)
-        {
-            Sprite[] sprites = new Sprite[n];
-            for (int i = 0; i < n; i++)
-            {
-                sprites[i] = new Sprite { name = name + (i + 1) };
-            }
-            return sprites;
-        }
+        public static readonly Sprite[] Grounds = Scenes.Sprites("Ground", 5);
+        public static readonly Sprite[] Backgrounds = Scenes.Sprites("Background", 10);
 
         // The spike row designs of the style menu: the editor's own and two more.
         private static void SpikeDesigns()
@@ -48,12 +38,12 @@ namespace Player
             foreach (string colour in new[] { "Red", "Blue" })
             {
                 SpikeRowDesignPairs pair = new SpikeRowDesignPairs();
-                LevelEditorScene.Set(pair, "topSpikesDesign", LevelEditorScene.Prefab("Level Editor/" + colour + "TopSpikes", () => Row(colour + "TopSpikes")));
-                LevelEditorScene.Set(pair, "bottomSpikesDesign", LevelEditorScene.Prefab("Level Editor/" + colour + "BottomSpikes", () => Row(colour + "BottomSpikes")));
+                Scenes.Set(pair, "topSpikesDesign", LevelEditorScene.Prefab("Level Editor/" + colour + "TopSpikes", () => Row(colour + "TopSpikes")));
+                Scenes.Set(pair, "bottomSpikesDesign", LevelEditorScene.Prefab("Level Editor/" + colour + "BottomSpikes", () => Row(colour + "BottomSpikes")));
                 designs.Add(pair);
             }
-            LevelEditorScene.Set(organizer, "names", new[] { "Spikes", "Red Spikes", "Blue Spikes" });
-            LevelEditorScene.Set(organizer, "designPairs", designs.ToArray());
+            Scenes.Set(organizer, "names", new[] { "Spikes", "Red Spikes", "Blue Spikes" });
+            Scenes.Set(organizer, "designPairs", designs.ToArray());
         }
 
         private static GameObject Row(string name)
@@ -68,55 +58,55 @@ namespace Player
             GameObject ui = GameObject.Find("EditorUI");
             SpikeDesigns();
             UIPlaytestMode playtest = ui.GetComponent<UIPlaytestMode>();
-            LevelEditorScene.Set(playtest, "groundImgs", Grounds);
-            LevelEditorScene.Set(playtest, "backgroundImgs", Backgrounds);
+            Scenes.Set(playtest, "groundImgs", Grounds);
+            Scenes.Set(playtest, "backgroundImgs", Backgrounds);
             // The obstacle editor's group menu shows a button per group of the selection.
             UIObstacleEditor obstacleEditor = ui.GetComponent<UIObstacleEditor>();
-            LevelEditorScene.Set(obstacleEditor, "groupNumberDisplay", Scenes.Obj("GroupNumbers", LevelEditorScene.Get<GameObject>(obstacleEditor, "groupMenu")));
-            LevelEditorScene.Set(obstacleEditor, "groupButtonPrefab", LevelEditorScene.Prefab("Level Editor/GroupButton", () =>
+            Scenes.Set(obstacleEditor, "groupNumberDisplay", Scenes.Obj("GroupNumbers", Scenes.Get<GameObject>(obstacleEditor, "groupMenu")));
+            Scenes.Set(obstacleEditor, "groupButtonPrefab", LevelEditorScene.Prefab("Level Editor/GroupButton", () =>
             {
                 Button button = LevelEditorScene.Btn("GroupButton", null);
-                LevelEditorScene.Set(button.gameObject.AddComponent<UIGroupButton>(), "groupText", LevelEditorScene.UI<Text>("Number", button.gameObject));
+                Scenes.Set(button.gameObject.AddComponent<UIGroupButton>(), "groupText", LevelEditorScene.UI<Text>("Number", button.gameObject));
                 return button.gameObject;
             }));
             // The wave vehicle colours its trail.
-            LevelEditorScene.Get<DashPlayer>(playtest, "player").gameObject.AddComponent<AssignTrailColorWave>();
+            Scenes.Get<DashPlayer>(playtest, "player").gameObject.AddComponent<AssignTrailColorWave>();
             UIMusicSelection music = ui.GetComponent<UIMusicSelection>();
-            MusicOrganizer organizer = LevelEditorScene.Get<MusicOrganizer>(music, "musicOrganizer");
+            MusicOrganizer organizer = Scenes.Get<MusicOrganizer>(music, "musicOrganizer");
             AudioClip[] originals = organizer.GetMusic();
             for (int i = 0; i < originals.Length; i++)
             {
                 Clicks(originals[i], OriginalTempos[i % OriginalTempos.Length]);
             }
             // Each playlist toggle calls TogglePlaylistChoice with its index; each dropdown chooses from its list.
-            Transform toggles = LevelEditorScene.Get<GameObject>(music, "playlistToggleGroup").transform;
+            Transform toggles = Scenes.Get<GameObject>(music, "playlistToggleGroup").transform;
             for (int i = 0; i < toggles.childCount; i++)
             {
                 int index = i;
                 toggles.GetChild(i).GetComponent<Toggle>().onValueChanged.AddListener(on => music.TogglePlaylistChoice(index));
             }
-            LevelEditorScene.Set(toggles.GetChild(0).GetComponent<Toggle>(), "m_IsOn", true);
-            Transform lists = LevelEditorScene.Get<GameObject>(music, "playlistContainer").transform;
+            Scenes.Set(toggles.GetChild(0).GetComponent<Toggle>(), "m_IsOn", true);
+            Transform lists = Scenes.Get<GameObject>(music, "playlistContainer").transform;
             for (int i = 0; i < lists.childCount; i++)
             {
                 Dropdown list = lists.GetChild(i).GetComponent<Dropdown>();
                 list.captionText = LevelEditorScene.UI<Text>("Label", list.gameObject);
                 list.onValueChanged.AddListener(i == 0 ? v => music.ChooseOriginalSong() : i == 3 ? v => music.ChooseTastyAlbum() : v => music.ChooseNetworkSong());
             }
-            LevelEditorScene.Set(music, "songListRefreshButton", LevelEditorScene.Btn("RefreshSongList", ui).gameObject);
-            LevelEditorScene.Set(music, "loadingSpinner", Scenes.Obj("LoadingSpinner", ui));
-            LevelEditorScene.Set(music, "loadingScreenCancelButton", LevelEditorScene.Btn("CancelDownload", LevelEditorScene.Get<GameObject>(music, "musicLoadingScreen")).gameObject);
-            LevelEditorScene.Set(music, "prirozoWhiteBG", Scenes.Obj("PlaylistBG1", ui));
-            LevelEditorScene.Set(music, "tastyWhiteBG", Scenes.Obj("PlaylistBG2", ui));
+            Scenes.Set(music, "songListRefreshButton", LevelEditorScene.Btn("RefreshSongList", ui).gameObject);
+            Scenes.Set(music, "loadingSpinner", Scenes.Obj("LoadingSpinner", ui));
+            Scenes.Set(music, "loadingScreenCancelButton", LevelEditorScene.Btn("CancelDownload", Scenes.Get<GameObject>(music, "musicLoadingScreen")).gameObject);
+            Scenes.Set(music, "prirozoWhiteBG", Scenes.Obj("PlaylistBG1", ui));
+            Scenes.Set(music, "tastyWhiteBG", Scenes.Obj("PlaylistBG2", ui));
 
             // The line generation panel: play, pause, stop, save, clear and close, each faded through its CanvasGroup.
             UIMusicLineOptions options = ui.AddComponent<UIMusicLineOptions>();
             GameObject panel = Scenes.Obj("MusicLinePanel", ui);
             panel.SetActive(false);
-            LevelEditorScene.Set(options, "musicLineOptions", panel);
+            Scenes.Set(options, "musicLineOptions", panel);
             foreach (string name in new[] { "playButton", "pauseButton", "stopButton", "saveLinesButton", "clearLinesButton", "closeButton" })
             {
-                LevelEditorScene.Set(options, name, LevelEditorScene.Btn(name, panel));
+                Scenes.Set(options, name, LevelEditorScene.Btn(name, panel));
             }
         }
 
@@ -136,23 +126,23 @@ namespace Player
                 toggle.onValueChanged.AddListener(on => { if (on) options.ChooseRepresentativeColor(index); });
                 colorToggles.Add(toggle);
             }
-            LevelEditorScene.Set(options, "colorToggles", colorToggles);
-            LevelEditorScene.Set(options, "decorationColorContainer", swatches);
-            LevelEditorScene.Set(options, "colorPicker", LevelEditorScene.UI<uCPf.ColorPicker>("ColorPicker", menu));
+            Scenes.Set(options, "colorToggles", colorToggles);
+            Scenes.Set(options, "decorationColorContainer", swatches);
+            Scenes.Set(options, "colorPicker", LevelEditorScene.UI<uCPf.ColorPicker>("ColorPicker", menu));
             ScriptableObjectController organizers = LevelManager.Instance.GetActiveCreatedLevel().GetComponent<ScriptableObjectController>();
-            LevelEditorScene.Set(options, "bgColorOrganizer", organizers.GetBGColorOrganizer());
-            LevelEditorScene.Set(options, "spikesColorOrganizer", organizers.GetSpikesColorOrganizer());
+            Scenes.Set(options, "bgColorOrganizer", organizers.GetBGColorOrganizer());
+            Scenes.Set(options, "spikesColorOrganizer", organizers.GetSpikesColorOrganizer());
             Dropdown spikes = LevelEditorScene.UI<Dropdown>("SpikeRows", menu);
             spikes.captionText = LevelEditorScene.UI<Text>("Label", spikes.gameObject);
             spikes.onValueChanged.AddListener(v => options.ChooseSpikeRowColor());
-            LevelEditorScene.Set(options, "spikeRowColorSelector", spikes);
+            Scenes.Set(options, "spikeRowColorSelector", spikes);
             GameObject previews = Scenes.Obj("SpikeRowPreview", menu);
             foreach (string name in organizers.GetSpikesColorOrganizer().GetNames())
             {
                 Scenes.Obj(name, previews).SetActive(false);
             }
-            LevelEditorScene.Set(options, "spikeRowDesignPreview", previews);
-            LevelEditorScene.Set(options, "endLevelAfterLineToggle", LevelEditorScene.UI<Toggle>("EndLevelAfterLine", menu));
+            Scenes.Set(options, "spikeRowDesignPreview", previews);
+            Scenes.Set(options, "endLevelAfterLineToggle", LevelEditorScene.UI<Toggle>("EndLevelAfterLine", menu));
             options.groundImage = LevelEditorScene.UI<Image>("Ground", menu);
             options.groundImgs = Grounds;
             options.backgroundImage = LevelEditorScene.UI<Image>("Background", menu);
@@ -182,20 +172,20 @@ namespace Player
         // lines' effects (option 0 of each effect list keeps what the line before set, then two choices).
         public static void Organizers(ScriptableObjectController organizers)
         {
-            LevelEditorScene.Set(organizers, "obstacleCategorizer", LevelEditorScene.Categorizer);
-            LevelEditorScene.Set(organizers, "spikesColorOrganizer", LevelEditorScene.SpikesColors);
+            Scenes.Set(organizers, "obstacleCategorizer", LevelEditorScene.Categorizer);
+            Scenes.Set(organizers, "spikesColorOrganizer", LevelEditorScene.SpikesColors);
             string[] backgrounds = { "Same", "Blue", "Pink" };
-            LevelEditorScene.Set(organizers, "bgColorOrganizer", Organizer<BGColorOrganizer>(backgrounds, ("backgrounds", Choices<Sprite>(backgrounds, "Background"))));
+            Scenes.Set(organizers, "bgColorOrganizer", Organizer<BGColorOrganizer>(backgrounds, ("backgrounds", Choices<Sprite>(backgrounds, "Background"))));
             string[] pulses = { "None", "Pulse", "Wave" };
-            LevelEditorScene.Set(organizers, "bgAnimOrganizer", Organizer<BGAnimationOrganizer>(pulses, ("animations", Choices<AnimationClip>(pulses, "Background"))));
-            LevelEditorScene.Set(organizers, "whiteBGAnimOrganizer", Organizer<WhiteBGAnimOrganizer>(pulses, ("animations", Choices<AnimationClip>(pulses, "Pattern"))));
+            Scenes.Set(organizers, "bgAnimOrganizer", Organizer<BGAnimationOrganizer>(pulses, ("animations", Choices<AnimationClip>(pulses, "Background"))));
+            Scenes.Set(organizers, "whiteBGAnimOrganizer", Organizer<WhiteBGAnimOrganizer>(pulses, ("animations", Choices<AnimationClip>(pulses, "Pattern"))));
             string[] moves = { "None", "Zoom", "Shake" };
-            LevelEditorScene.Set(organizers, "cameraAnimOrganizer", Organizer<CameraAnimationOrganizer>(moves,
+            Scenes.Set(organizers, "cameraAnimOrganizer", Organizer<CameraAnimationOrganizer>(moves,
                 ("previewAnimations", Choices<AnimationClip>(moves, "CameraPreview")), ("gameAnimations", Choices<AnimationClip>(moves, "Camera"))));
             string[] bounces = { "None", "Bounce", "Close" };
-            LevelEditorScene.Set(organizers, "topSpikesAnimOrganizer", Organizer<TopSpikesAnimationOrganizer>(bounces,
+            Scenes.Set(organizers, "topSpikesAnimOrganizer", Organizer<TopSpikesAnimationOrganizer>(bounces,
                 ("previewAnimations", Choices<AnimationClip>(bounces, "TopSpikesPreview")), ("gameAnimations", Choices<AnimationClip>(bounces, "TopSpikes"))));
-            LevelEditorScene.Set(organizers, "bottomSpikesAnimOrganizer", Organizer<BottomSpikesAnimationOrganizer>(bounces,
+            Scenes.Set(organizers, "bottomSpikesAnimOrganizer", Organizer<BottomSpikesAnimationOrganizer>(bounces,
                 ("previewAnimations", Choices<AnimationClip>(bounces, "BottomSpikesPreview")), ("gameAnimations", Choices<AnimationClip>(bounces, "BottomSpikes"))));
         }
 
@@ -212,10 +202,10 @@ namespace Player
         private static T Organizer<T>(string[] names, params (string field, System.Array values)[] arrays) where T : ScriptableObject
         {
             T organizer = ScriptableObject.CreateInstance<T>();
-            LevelEditorScene.Set(organizer, "names", names);
+            Scenes.Set(organizer, "names", names);
             foreach (var (field, values) in arrays)
             {
-                LevelEditorScene.Set(organizer, field, values);
+                Scenes.Set(organizer, field, values);
             }
             return organizer;
         }
@@ -225,14 +215,14 @@ namespace Player
         {
             MusicLine music = line.GetComponent<MusicLine>();
             GameObject canvas = Scenes.Obj("InnerCanvas", line);
-            LevelEditorScene.Set(music, "innerCanvas", canvas);
-            LevelEditorScene.Set(music, "lineImage", LevelEditorScene.UI<Image>("Line", canvas));
+            Scenes.Set(music, "innerCanvas", canvas);
+            Scenes.Set(music, "lineImage", LevelEditorScene.UI<Image>("Line", canvas));
             Button id = LevelEditorScene.Btn("ID", canvas);
-            LevelEditorScene.Set(music, "idButton", id);
-            LevelEditorScene.Set(music, "idField", LevelEditorScene.UI<Text>("Number", id.gameObject));
+            Scenes.Set(music, "idButton", id);
+            Scenes.Set(music, "idField", LevelEditorScene.UI<Text>("Number", id.gameObject));
             foreach (string bound in new[] { "leftBound", "rightBound" })
             {
-                ((Image)LevelEditorScene.Set(music, bound, LevelEditorScene.UI<Image>(bound, canvas))).gameObject.SetActive(false);
+                ((Image)Scenes.Set(music, bound, LevelEditorScene.UI<Image>(bound, canvas))).gameObject.SetActive(false);
             }
         }
 
@@ -243,19 +233,19 @@ namespace Player
             UIMusicLineEffects effects = menu.AddComponent<UIMusicLineEffects>();
             PreviewMainScript preview = LevelEditorScene.UI<PreviewMainScript>("Preview", menu);
             preview.musicLineEffectsUI = effects;
-            LevelEditorScene.Set(effects, "effectPreviewer", preview);
+            Scenes.Set(effects, "effectPreviewer", preview);
             ScriptableObjectController organizers = LevelManager.Instance.GetActiveCreatedLevel().GetComponent<ScriptableObjectController>();
-            LevelEditorScene.Set(effects, "bgColorOrganizer", organizers.GetBGColorOrganizer());
-            LevelEditorScene.Set(effects, "bgAnimOrganizer", organizers.GetBGAnimOrganizer());
-            LevelEditorScene.Set(effects, "whiteBGAnimOrganizer", organizers.GetWhiteBGAnimOrganizer());
-            LevelEditorScene.Set(effects, "cameraAnimOrganizer", organizers.GetCameraAnimOrganizer());
-            LevelEditorScene.Set(effects, "topSpikesAnimOrganizer", organizers.GetTopSpikesAnimOrganizer());
-            LevelEditorScene.Set(effects, "bottomSpikesAnimOrganizer", organizers.GetBottomSpikesAnimOrganizer());
+            Scenes.Set(effects, "bgColorOrganizer", organizers.GetBGColorOrganizer());
+            Scenes.Set(effects, "bgAnimOrganizer", organizers.GetBGAnimOrganizer());
+            Scenes.Set(effects, "whiteBGAnimOrganizer", organizers.GetWhiteBGAnimOrganizer());
+            Scenes.Set(effects, "cameraAnimOrganizer", organizers.GetCameraAnimOrganizer());
+            Scenes.Set(effects, "topSpikesAnimOrganizer", organizers.GetTopSpikesAnimOrganizer());
+            Scenes.Set(effects, "bottomSpikesAnimOrganizer", organizers.GetBottomSpikesAnimOrganizer());
             ParticleColorOrganizer particles = ScriptableObject.CreateInstance<ParticleColorOrganizer>();
-            LevelEditorScene.Set(particles, "names", new[] { "Same", "Blue", "Pink" });
-            LevelEditorScene.Set(particles, "colorPreviews", new[] { new Sprite(), new Sprite(), new Sprite() });
-            LevelEditorScene.Set(particles, "colors", new[] { new Color(0f, 0f, 0f, 0f), Color.blue, new Color(1f, 0.4f, 0.7f, 1f) });
-            LevelEditorScene.Set(effects, "particleColorOrganizer", particles);
+            Scenes.Set(particles, "names", new[] { "Same", "Blue", "Pink" });
+            Scenes.Set(particles, "colorPreviews", new[] { new Sprite(), new Sprite(), new Sprite() });
+            Scenes.Set(particles, "colors", new[] { new Color(0f, 0f, 0f, 0f), Color.blue, new Color(1f, 0.4f, 0.7f, 1f) });
+            Scenes.Set(effects, "particleColorOrganizer", particles);
             var lists = new (string name, string field, UnityEngine.Events.UnityAction choose, UnityEngine.Events.UnityAction show)[]
             {
                 ("Background", "bgColorSelector", effects.SelectedBackground, preview.PreviewBackgroundColor),
@@ -271,10 +261,10 @@ namespace Player
                 Dropdown dropdown = LevelEditorScene.UI<Dropdown>(list.name, menu);
                 dropdown.captionText = LevelEditorScene.UI<Text>("Label", dropdown.gameObject);
                 dropdown.onValueChanged.AddListener(v => { list.choose(); list.show(); });
-                LevelEditorScene.Set(effects, list.field, dropdown);
+                Scenes.Set(effects, list.field, dropdown);
             }
-            LevelEditorScene.Set(effects, "playerStartToggle", LevelEditorScene.UI<Toggle>("PlayerStart", menu));
-            LevelEditorScene.Set(effects, "slowMoToggle", LevelEditorScene.UI<Toggle>("SlowMotion", menu));
+            Scenes.Set(effects, "playerStartToggle", LevelEditorScene.UI<Toggle>("PlayerStart", menu));
+            Scenes.Set(effects, "slowMoToggle", LevelEditorScene.UI<Toggle>("SlowMotion", menu));
         }
 
         // The trigger's settings, loaded over the editor: one page per TriggerType, in its order; each object is named after its field.
@@ -284,14 +274,14 @@ namespace Player
             UITrigger ui = menu.AddComponent<UITrigger>();
             TranslateTrigger title = LevelEditorScene.UI<TranslateTrigger>("Title", menu);
             title.txt = title.gameObject.AddComponent<Text>();
-            LevelEditorScene.Set(ui, "menuTitle", title);
-            LevelEditorScene.Set(ui, "appearMethods", new List<string> { "Fade", "Pop", "Slide" });
+            Scenes.Set(ui, "menuTitle", title);
+            Scenes.Set(ui, "appearMethods", new List<string> { "Fade", "Pop", "Slide" });
             List<GameObject> pages = new List<GameObject>();
             foreach (string type in System.Enum.GetNames(typeof(Trigger.TriggerType)))
             {
                 pages.Add(Scenes.Obj(type.ToLower(), menu));
             }
-            LevelEditorScene.Set(ui, "triggerMenus", pages);
+            Scenes.Set(ui, "triggerMenus", pages);
             GameObject Page(string field) => pages.Find(p => field.StartsWith(p.name));
             Pair(ui, Page("move"), "moveX", -20f, 20f, ui.SetXDistanceByTextbox, ui.SetXDistanceBySlider);
             Pair(ui, Page("move"), "moveY", -20f, 20f, ui.SetYDistanceByTextbox, ui.SetYDistanceBySlider);
@@ -303,17 +293,17 @@ namespace Player
                 "rotateClockwiseToggle", "rotateCounterclockwiseToggle", "rotateAlwaysActiveToggle", "rotateOnEnterToggle", "rotateOnStartToggle",
                 "flashOnEnterToggle", "flashOnStartToggle", "appearOnEnterToggle", "appearOnStartToggle" })
             {
-                LevelEditorScene.Set(ui, field, LevelEditorScene.UI<Toggle>(field, Page(field)));
+                Scenes.Set(ui, field, LevelEditorScene.UI<Toggle>(field, Page(field)));
             }
             foreach (string field in new[] { "moveGroupField", "rotateRotationGroupField", "rotateCenterGroupField", "flashGroupField", "appearGroupField" })
             {
-                LevelEditorScene.Set(ui, field, LevelEditorScene.UI<InputField>(field, Page(field)));
+                Scenes.Set(ui, field, LevelEditorScene.UI<InputField>(field, Page(field)));
             }
             foreach (string field in new[] { "moveEasingDropdown", "rotateEasingDropdown" })
             {
-                ((Dropdown)LevelEditorScene.Set(ui, field, LevelEditorScene.UI<Dropdown>(field, Page(field)))).AddOptions(new List<string> { "Linear", "Ease In", "Ease Out" });
+                ((Dropdown)Scenes.Set(ui, field, LevelEditorScene.UI<Dropdown>(field, Page(field)))).AddOptions(new List<string> { "Linear", "Ease In", "Ease Out" });
             }
-            LevelEditorScene.Set(ui, "appearMethodText", LevelEditorScene.UI<Text>("appearMethodText", Page("appear")));
+            Scenes.Set(ui, "appearMethodText", LevelEditorScene.UI<Text>("appearMethodText", Page("appear")));
         }
 
         // A value shown in a text box and on a slider, each keeping the other in step.
@@ -325,8 +315,8 @@ namespace Player
             slider.minValue = min;
             slider.maxValue = max;
             slider.onValueChanged.AddListener(bySlider);
-            LevelEditorScene.Set(ui, name + "Field", field);
-            LevelEditorScene.Set(ui, name + "Slider", slider);
+            Scenes.Set(ui, name + "Field", field);
+            Scenes.Set(ui, name + "Slider", slider);
         }
     }
 }

@@ -4,6 +4,7 @@ using GridFramework.Grids;
 using UnityEngine;
 using UnityEngine.UI;
 using uCPf;
+using static Player.Scenes;
 
 namespace Player
 {
@@ -58,15 +59,15 @@ namespace Player
             drawing.AddComponent<MeshRenderer>().material.mainTexture = new Texture2D(DrawingSize, DrawingSize);
             drawing.AddComponent<MeshCollider>();
             SpriteDrawer drawer = drawing.AddComponent<SpriteDrawer>();
-            SetSpriteField(drawer, "rectGrid", grid);
-            SetSpriteField(drawer, "screenSpaceCanvas", canvas.GetComponent<Canvas>());
-            SetSpriteField(drawer, "loadSaveModalPrefab", Resources.Load<GameObject>("SpriteEditor/SaveLoadModal"));
-            SetSpriteField(drawer, "submitModalPrefab", Resources.Load<GameObject>("SpriteEditor/SubmitModal"));
-            SetSpriteField(drawer, "brushRadiusText", Obj("BrushRadius", canvas).AddComponent<Text>());
-            SetSpriteField(drawer, "minFOV", 10f);
-            SetSpriteField(drawer, "maxFOV", 40f);
-            SetSpriteField(drawer, "colorPicker", picker);
-            SetSpriteField(drawer, "colorSlots", slots);
+            Set(drawer, "rectGrid", grid);
+            Set(drawer, "screenSpaceCanvas", canvas.GetComponent<Canvas>());
+            Set(drawer, "loadSaveModalPrefab", Resources.Load<GameObject>("SpriteEditor/SaveLoadModal"));
+            Set(drawer, "submitModalPrefab", Resources.Load<GameObject>("SpriteEditor/SubmitModal"));
+            Set(drawer, "brushRadiusText", Obj("BrushRadius", canvas).AddComponent<Text>());
+            Set(drawer, "minFOV", 10f);
+            Set(drawer, "maxFOV", 40f);
+            Set(drawer, "colorPicker", picker);
+            Set(drawer, "colorSlots", slots);
             return root;
         }
 
@@ -83,7 +84,7 @@ namespace Player
             button.AddComponent<Button>();
             Obj("Label", button).AddComponent<Text>();
             GameObject close = Obj("CloseButton", panel);
-            SetSpriteField(saveLoad, "closeButton", close.AddComponent<Button>());
+            Set(saveLoad, "closeButton", close.AddComponent<Button>());
             saveLoad.fileDisplayButtonPrefab = Resources.Load<GameObject>("SpriteEditor/FileButton");
             return modal;
         }
@@ -96,12 +97,6 @@ namespace Player
             thumb.AddComponent<Button>();
             Obj("Name", file).AddComponent<Text>();
             return file;
-        }
-
-        // A serialized private field, as the missing scene would have set it.
-        private static void SetSpriteField(object target, string field, object value)
-        {
-            target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(target, value);
         }
     }
 }

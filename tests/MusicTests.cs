@@ -94,7 +94,7 @@ namespace Tests
             Assert.Contains("saved ColorSlot2 = 1|0.5|0", output);
             Assert.Contains("saved CurrentColorIndex = 2", output);
             Assert.Contains("SavedLevel(Clone)/Name: Beat Run", output);
-            Assert.EndsWith("vehicle 4 ground 2 background 9 colour slot 2: RGBA(1.000, 0.500, 0.000, 1.000)\nshown: Ground3, Background10, BlueTopSpikes(Clone)", output.Trim());
+            Assert.EndsWith("vehicle 4 ground 2 background 9 colour slot 2: RGBA(1.000, 0.500, 0.000, 1.000)\nshown: Ground 2, Background 9, BlueTopSpikes(Clone)", output.Trim());
         }
 
         [Fact]
