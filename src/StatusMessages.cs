@@ -16,7 +16,7 @@ public static class StatusMessages
 
     public static string SuccessfulRegistrationFunc()
     {
-        return "Your account was created! We sent you an email with an activation link. Activate your account, then log in.";
+        return "Your account was created! Log in to have the activation email sent to you.";
     }
 
     public static string BadEmailFunc()
@@ -26,12 +26,12 @@ public static class StatusMessages
 
     public static string ActivationRequiredFunc()
     {
-        return "Your account is not activated yet. Open the link in the activation email. Do you want us to send the email again?";
+        return "Your account is not activated yet. Open the link in the activation email. Do you want us to send you the email?";
     }
 
     public static string ActivationEmailResentFunc()
     {
-        return "The activation email was sent again. Please check your inbox.";
+        return "The activation email was sent. Please check your inbox.";
     }
 
     public static string IncorrectCredentialsFunc()

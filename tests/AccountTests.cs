@@ -76,7 +76,7 @@ namespace Tests
             Assert.Contains("UsernameMessage: Name accepted!", output);
             Assert.Contains("Message: Your account was created!", output);
             Assert.Contains("Message: Your account is not activated yet.", output);
-            Assert.Contains("Message: The activation email was sent again.", output);
+            Assert.Contains("Message: The activation email was sent.", output);
             Assert.Matches(@"mail to alice@example.com: http://www.game.example/verify.php\?id=1&hash=[0-9a-f]{32}", output);
             Assert.Contains("page: Account activated", output);
             Assert.Contains("ProfileScreen/Username: alice", output);
