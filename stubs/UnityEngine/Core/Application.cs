@@ -28,11 +28,17 @@ namespace UnityEngine
             {
                 if (dataFolder == null)
                 {
-                    dataFolder = Path.GetFullPath(Environment.GetEnvironmentVariable("GAME_DATA") ?? "userdata");
+                    dataFolder = DataFolder(null);
                 }
                 Directory.CreateDirectory(dataFolder);
                 return dataFolder;
             }
+        }
+
+        // The given folder, else GAME_DATA, else ./userdata.
+        internal static string DataFolder(string folder)
+        {
+            return Path.GetFullPath(folder ?? Environment.GetEnvironmentVariable("GAME_DATA") ?? "userdata");
         }
 
         public static NetworkReachability internetReachability

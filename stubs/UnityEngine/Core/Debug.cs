@@ -15,11 +15,6 @@ namespace UnityEngine
             Log(message);
         }
 
-        public static void LogWarning(object message)
-        {
-            Console.Error.WriteLine("Warning: " + message);
-        }
-
         public static void LogError(object message)
         {
             Engine.errors.Add(Convert.ToString(message));

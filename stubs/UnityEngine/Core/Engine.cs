@@ -29,7 +29,6 @@ namespace UnityEngine
         internal static SceneData keptScene;
         internal static int frame;
         internal static double time;
-        internal static double unscaledTime;
         private static double fixedAccumulator;
         internal static bool inFrame;
         internal static readonly List<string> errors = new List<string>();
@@ -44,7 +43,6 @@ namespace UnityEngine
             buildDepth = 0;
             frame = 0;
             time = 0;
-            unscaledTime = 0;
             fixedAccumulator = 0;
             inFrame = false;
             errors.Clear();
@@ -73,12 +71,9 @@ namespace UnityEngine
             }
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                if (go.GetComponent(req.m_Type0) == null)
                 {
-                    if (t != null && go.GetComponent(t) == null)
-                    {
-                        AddComponent(go, t, fill);
-                    }
+                    AddComponent(go, req.m_Type0, fill);
                 }
             }
             if (NeedsRectTransform(type) && !(go.transform is RectTransform))
@@ -123,14 +118,7 @@ namespace UnityEngine
 
         private static bool NeedsRectTransform(Type type)
         {
-            for (Type t = type; t != null; t = t.BaseType)
-            {
-                if (t.FullName == "UnityEngine.EventSystems.UIBehaviour" || t.FullName == "UnityEngine.Canvas")
-                {
-                    return true;
-                }
-            }
-            return false;
+            return typeof(EventSystems.UIBehaviour).IsAssignableFrom(type) || typeof(Canvas).IsAssignableFrom(type);
         }
 
         private static void MakeRectTransform(GameObject go)
@@ -193,17 +181,12 @@ namespace UnityEngine
 
         internal static Object MakePlaceholder(Type type, string name)
         {
-            if (type == typeof(GameObject) || type == typeof(Object))
+            bool component = typeof(Component).IsAssignableFrom(type);
+            if (component || type == typeof(GameObject) || type == typeof(Object))
             {
                 GameObject go = new GameObject(name, (SceneData)null);
                 go.SetActiveRaw(false);
-                return go;
-            }
-            if (typeof(Component).IsAssignableFrom(type))
-            {
-                GameObject go = new GameObject(name, (SceneData)null);
-                go.SetActiveRaw(false);
-                return AddComponent(go, type, false);
+                return component ? AddComponent(go, type, false) : go;
             }
             try
             {
@@ -266,14 +249,22 @@ namespace UnityEngine
                 mb.onEnableCalled = true;
                 Call(mb, "OnEnable");
             }
-            else if (!want && mb.onEnableCalled)
+            else if (!want)
             {
-                mb.onEnableCalled = false;
-                Call(mb, "OnDisable");
+                Disable(mb);
             }
             if (!active)
             {
                 StopCoroutines(mb, c => true);
+            }
+        }
+
+        private static void Disable(MonoBehaviour mb)
+        {
+            if (mb.onEnableCalled)
+            {
+                mb.onEnableCalled = false;
+                Call(mb, "OnDisable");
             }
         }
 
@@ -415,8 +406,7 @@ namespace UnityEngine
                 {
                     if (o is MonoBehaviour mb)
                     {
-                        mb.held = true;
-                        heldBehaviours.Add(mb);
+                        Hold(mb);
                     }
                 }
                 return (Object)map[original];
@@ -516,14 +506,7 @@ namespace UnityEngine
 
         private static bool IsEvent(Type type)
         {
-            for (Type t = type; t != null; t = t.BaseType)
-            {
-                if (t.FullName == "UnityEngine.Events.UnityEventBase")
-                {
-                    return true;
-                }
-            }
-            return false;
+            return typeof(Events.UnityEventBase).IsAssignableFrom(type);
         }
 
         private static object Remap(object value, Dictionary<object, object> map)
@@ -667,10 +650,9 @@ namespace UnityEngine
         {
             foreach (Component c in go.components.ToArray())
             {
-                if (c is MonoBehaviour mb && mb.onEnableCalled && !mb.destroyed)
+                if (c is MonoBehaviour mb && !mb.destroyed)
                 {
-                    mb.onEnableCalled = false;
-                    Call(mb, "OnDisable");
+                    Disable(mb);
                 }
             }
             foreach (Transform child in go.transform.children.ToArray())
@@ -706,11 +688,7 @@ namespace UnityEngine
             {
                 return;
             }
-            if (mb.onEnableCalled)
-            {
-                mb.onEnableCalled = false;
-                Call(mb, "OnDisable");
-            }
+            Disable(mb);
             StopCoroutines(mb, c => true);
             if (mb.awoken)
             {
@@ -734,6 +712,11 @@ namespace UnityEngine
                     DestroyNow(p.Key);
                 }
             }
+            Sweep();
+        }
+
+        internal static void Sweep()
+        {
             objects.RemoveAll(o => o.destroyed);
             behaviours.RemoveAll(b => b.destroyed);
         }
@@ -821,10 +804,6 @@ namespace UnityEngine
                     c.stack.Push(nested);
                     continue;
                 }
-                else if (current != null && current.GetType().GetProperty("isDone")?.PropertyType == typeof(bool))
-                {
-                    c.waitingFor = current;
-                }
                 return;
             }
         }
@@ -852,11 +831,7 @@ namespace UnityEngine
             {
                 return op.isDone;
             }
-            if (w is CustomYieldInstruction custom)
-            {
-                return !custom.keepWaiting;
-            }
-            return (bool)w.GetType().GetProperty("isDone").GetValue(w);
+            return !((CustomYieldInstruction)w).keepWaiting;
         }
 
         private static void RunCoroutines(bool endOfFrame)
@@ -910,7 +885,6 @@ namespace UnityEngine
             SceneManagement.SceneManager.ProcessPendingLoads();
             Input.EndFrame();
             time += Time.deltaTime;
-            unscaledTime += 1.0 / 60.0;
             frame++;
             inFrame = false;
         }
@@ -919,7 +893,7 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour mb in behaviours.ToArray())
             {
-                if (!mb.destroyed && mb.started && mb.onEnableCalled && HasMethod(mb, message))
+                if (!mb.destroyed && mb.started && mb.onEnableCalled)
                 {
                     Call(mb, message);
                 }

@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: the host driver that the player and the tests use to run the engine stand-in (not part of the engine's API).
 using System;
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine
@@ -21,7 +20,7 @@ namespace UnityEngine
             Physics2D.Reset();
             Screen.Reset();
             PlayerPrefs.Forget();
-            Application.dataFolder = Path.GetFullPath(dataFolder ?? Environment.GetEnvironmentVariable("GAME_DATA") ?? "userdata");
+            Application.dataFolder = Application.DataFolder(dataFolder);
             Application.quitRequested = false;
             Random.generator = new System.Random();
         }
@@ -80,11 +79,6 @@ namespace UnityEngine
                 prefabParts[path] = new List<Action<GameObject>>();
             }
             prefabParts[path].Add(part);
-        }
-
-        public static void SeedRandom(int seed)
-        {
-            Random.generator = new System.Random(seed);
         }
 
         public static void LoadFirstScene()
@@ -203,11 +197,6 @@ namespace UnityEngine
         public static Dictionary<string, string> Prefs()
         {
             return PlayerPrefs.Snapshot();
-        }
-
-        public static int FrameCount
-        {
-            get { return Engine.frame; }
         }
 
         // Exceptions thrown by scripts and errors logged since Reset, as the engine's console would show them.

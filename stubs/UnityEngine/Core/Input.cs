@@ -147,8 +147,6 @@ namespace UnityEngine
 
         public static bool GetKey(KeyCode key) { return held.Contains(Key(key)); }
 
-        public static bool GetKey(string name) { return held.Contains(KeyFromName(name)); }
-
         public static bool GetKeyDown(KeyCode key) { return down.Contains(Key(key)); }
 
         public static bool GetKeyDown(string name) { return down.Contains(KeyFromName(name)); }
@@ -156,8 +154,6 @@ namespace UnityEngine
         public static bool GetKeyUp(KeyCode key) { return up.Contains(Key(key)); }
 
         public static bool GetKeyUp(string name) { return up.Contains(KeyFromName(name)); }
-
-        public static bool GetButton(string buttonName) { return held.Contains(Button(buttonName)); }
 
         public static bool GetButtonDown(string buttonName) { return down.Contains(Button(buttonName)); }
 

@@ -48,11 +48,6 @@ namespace UnityEngine
             Engine.StopCoroutines(this, c => c.methodName == methodName);
         }
 
-        public void StopAllCoroutines()
-        {
-            Engine.StopCoroutines(this, c => true);
-        }
-
         public static void print(object message)
         {
             Debug.Log(message);

@@ -10,7 +10,6 @@ namespace UnityEngine
         private sealed class Store
         {
             public Dictionary<string, int> ints { get; set; } = new Dictionary<string, int>();
-            public Dictionary<string, float> floats { get; set; } = new Dictionary<string, float>();
             public Dictionary<string, string> strings { get; set; } = new Dictionary<string, string>();
         }
 
@@ -41,7 +40,6 @@ namespace UnityEngine
         private static void Remove(string key)
         {
             Data.ints.Remove(key);
-            Data.floats.Remove(key);
             Data.strings.Remove(key);
         }
 
@@ -59,22 +57,6 @@ namespace UnityEngine
         {
             Remove(key);
             Data.ints[key] = value;
-        }
-
-        public static float GetFloat(string key)
-        {
-            return GetFloat(key, 0f);
-        }
-
-        public static float GetFloat(string key, float defaultValue)
-        {
-            return Data.floats.TryGetValue(key, out float v) ? v : defaultValue;
-        }
-
-        public static void SetFloat(string key, float value)
-        {
-            Remove(key);
-            Data.floats[key] = value;
         }
 
         public static string GetString(string key)
@@ -95,7 +77,7 @@ namespace UnityEngine
 
         public static bool HasKey(string key)
         {
-            return Data.ints.ContainsKey(key) || Data.floats.ContainsKey(key) || Data.strings.ContainsKey(key);
+            return Data.ints.ContainsKey(key) || Data.strings.ContainsKey(key);
         }
 
         public static void DeleteKey(string key)
@@ -112,7 +94,6 @@ namespace UnityEngine
         {
             var all = new Dictionary<string, string>();
             foreach (var p in Data.ints) all[p.Key] = p.Value.ToString();
-            foreach (var p in Data.floats) all[p.Key] = p.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             foreach (var p in Data.strings) all[p.Key] = p.Value;
             return all;
         }

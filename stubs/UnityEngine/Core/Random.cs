@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Random, seedable by the host (plain working replacement, not the engine).
+// Stand-in for the Unity engine: Random, on a generator the host resets (plain working replacement, not the engine).
 namespace UnityEngine
 {
     public static class Random

@@ -196,8 +196,7 @@ namespace UnityEngine.SceneManagement
             {
                 active = loaded[0];
             }
-            Engine.objects.RemoveAll(o => o.destroyed);
-            Engine.behaviours.RemoveAll(b => b.destroyed);
+            Engine.Sweep();
         }
     }
 }

@@ -82,9 +82,6 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public bool loop { get; set; }
 
-        // The clip the last PlayOneShot started (kept for the host to show).
-        public AudioClip lastOneShot { get; private set; }
-
         // Seconds into the clip: where it was put, plus the simulated time it has played since.
         public float time
         {
@@ -168,7 +165,6 @@ namespace UnityEngine
 
         public void PlayOneShot(AudioClip clip, float volumeScale)
         {
-            lastOneShot = clip;
         }
     }
 

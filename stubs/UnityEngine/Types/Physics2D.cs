@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: 2D physics (box and circle colliders, overlap and ray queries, and the trigger/collision messages of each fixed step); nothing is pushed or falls (plain working replacement, not the engine).
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -59,7 +58,6 @@ namespace UnityEngine
     public class Collision2D
     {
         public Collider2D collider { get; internal set; }
-        public Collider2D otherCollider { get; internal set; }
         public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
@@ -82,11 +80,9 @@ namespace UnityEngine
     public static class Physics2D
     {
         public const int DefaultRaycastLayers = ~(1 << 2);
-        public const int AllLayers = ~0;
 
         private static readonly Dictionary<Collider2D, Bounds> lastBounds = new Dictionary<Collider2D, Bounds>(ReferenceEqualityComparer.Instance);
         private static Dictionary<Pair, bool> contacts = new Dictionary<Pair, bool>();
-        private static readonly Dictionary<(Type, string), MethodInfo> handlers = new Dictionary<(Type, string), MethodInfo>();
 
         public static Collider2D[] OverlapBoxAll(Vector2 point, Vector2 size, float angle)
         {
@@ -366,50 +362,14 @@ namespace UnityEngine
             {
                 return;
             }
-            object argument = trigger ? (object)other : new Collision2D { collider = other, otherCollider = self };
+            object argument = trigger ? (object)other : new Collision2D { collider = other };
             foreach (Component component in go.components.ToArray())
             {
-                if (!(component is MonoBehaviour behaviour) || behaviour.destroyed)
+                if (component is MonoBehaviour behaviour && !behaviour.destroyed)
                 {
-                    continue;
-                }
-                MethodInfo method = Handler(behaviour.GetType(), message);
-                if (method == null)
-                {
-                    continue;
-                }
-                try
-                {
-                    method.Invoke(behaviour, method.GetParameters().Length == 1 ? new object[] { argument } : null);
-                }
-                catch (TargetInvocationException e)
-                {
-                    Debug.LogError(e.InnerException);
+                    Engine.Call(behaviour, message, argument);
                 }
             }
-        }
-
-        private static MethodInfo Handler(Type type, string message)
-        {
-            MethodInfo found;
-            if (handlers.TryGetValue((type, message), out found))
-            {
-                return found;
-            }
-            for (Type t = type; t != null && found == null; t = t.BaseType)
-            {
-                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    ParameterInfo[] ps = m.GetParameters();
-                    if (m.Name == message && (ps.Length == 0 || (ps.Length == 1 && ps[0].ParameterType.IsAssignableFrom(message.StartsWith("OnTrigger") ? typeof(Collider2D) : typeof(Collision2D)))))
-                    {
-                        found = m;
-                        break;
-                    }
-                }
-            }
-            handlers[(type, message)] = found;
-            return found;
         }
 
         private struct Pair : IEquatable<Pair>

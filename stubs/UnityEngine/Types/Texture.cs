@@ -16,8 +16,6 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         private Color[] m_Pixels;
-        // A copy made by cloning the object shares the array until it writes (then it takes its own).
-        private object m_PixelsOwner;
 
         // A blank 1x1 texture (the placeholder for a missing asset).
         public Texture2D() : this(1, 1)
@@ -38,16 +36,6 @@ namespace UnityEngine
             {
                 m_Pixels[i] = Color.white;
             }
-            m_PixelsOwner = this;
-        }
-
-        private void OwnPixels()
-        {
-            if (!ReferenceEquals(m_PixelsOwner, this))
-            {
-                m_Pixels = (Color[])m_Pixels.Clone();
-                m_PixelsOwner = this;
-            }
         }
 
         public Color GetPixel(int x, int y)
@@ -63,23 +51,12 @@ namespace UnityEngine
             {
                 return;
             }
-            OwnPixels();
             m_Pixels[y * m_Width + x] = color;
         }
 
         public Color[] GetPixels()
         {
             return (Color[])m_Pixels.Clone();
-        }
-
-        public void SetPixels(Color[] colors)
-        {
-            if (colors == null || colors.Length != m_Pixels.Length)
-            {
-                throw new ArgumentException("SetPixels needs " + m_Pixels.Length + " colours");
-            }
-            OwnPixels();
-            Array.Copy(colors, m_Pixels, colors.Length);
         }
 
         public void Apply()

@@ -38,13 +38,11 @@ namespace UnityEngine.UI
         }
 
         [SerializeField] private Text m_CaptionText;
-        [SerializeField] private Image m_CaptionImage;
         private List<OptionData> m_Options = new List<OptionData>();
         private int m_Value;
         private DropdownEvent m_OnValueChanged = new DropdownEvent();
 
         public Text captionText { get { return m_CaptionText; } set { m_CaptionText = value; RefreshShownValue(); } }
-        public Image captionImage { get { return m_CaptionImage; } set { m_CaptionImage = value; RefreshShownValue(); } }
         public List<OptionData> options { get { return m_Options; } set { m_Options = value; RefreshShownValue(); } }
         public DropdownEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 
@@ -55,7 +53,7 @@ namespace UnityEngine.UI
             set { Set(value); }
         }
 
-        private void Set(int input, bool sendCallback = true)
+        private void Set(int input)
         {
             if (input == m_Value || m_Options.Count == 0)
             {
@@ -63,10 +61,7 @@ namespace UnityEngine.UI
             }
             m_Value = Mathf.Clamp(input, 0, m_Options.Count - 1);
             RefreshShownValue();
-            if (sendCallback)
-            {
-                m_OnValueChanged.Invoke(m_Value);
-            }
+            m_OnValueChanged.Invoke(m_Value);
         }
 
         public void RefreshShownValue()
@@ -75,10 +70,6 @@ namespace UnityEngine.UI
             if (m_CaptionText != null)
             {
                 m_CaptionText.text = data != null && data.text != null ? data.text : string.Empty;
-            }
-            if (m_CaptionImage != null)
-            {
-                m_CaptionImage.sprite = data != null ? data.image : null;
             }
         }
 

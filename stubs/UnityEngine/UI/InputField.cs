@@ -34,7 +34,7 @@ namespace UnityEngine.UI
                 m_CharacterLimit = Math.Max(0, value);
                 if (m_CharacterLimit > 0 && m_Text.Length > m_CharacterLimit)
                 {
-                    SetText(m_Text.Substring(0, m_CharacterLimit), true);
+                    SetText(m_Text.Substring(0, m_CharacterLimit));
                 }
             }
         }
@@ -42,10 +42,10 @@ namespace UnityEngine.UI
         public string text
         {
             get { return m_Text; }
-            set { SetText(value, true); }
+            set { SetText(value); }
         }
 
-        private void SetText(string value, bool sendCallback)
+        private void SetText(string value)
         {
             value = value ?? string.Empty;
             if (m_CharacterLimit > 0 && value.Length > m_CharacterLimit)
@@ -58,10 +58,7 @@ namespace UnityEngine.UI
             }
             m_Text = value;
             UpdateLabel();
-            if (sendCallback)
-            {
-                m_OnValueChanged.Invoke(m_Text);
-            }
+            m_OnValueChanged.Invoke(m_Text);
         }
 
         private void UpdateLabel()

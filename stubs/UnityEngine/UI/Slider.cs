@@ -53,7 +53,7 @@ namespace UnityEngine.UI
             set { Set(value); }
         }
 
-        protected virtual void Set(float input, bool sendCallback = true)
+        protected virtual void Set(float input)
         {
             float newValue = m_MinValue < m_MaxValue ? Mathf.Clamp(input, m_MinValue, m_MaxValue) : Mathf.Clamp(input, m_MaxValue, m_MinValue);
             if (m_WholeNumbers)
@@ -65,10 +65,7 @@ namespace UnityEngine.UI
                 return;
             }
             m_Value = newValue;
-            if (sendCallback)
-            {
-                m_OnValueChanged.Invoke(newValue);
-            }
+            m_OnValueChanged.Invoke(newValue);
         }
     }
 }

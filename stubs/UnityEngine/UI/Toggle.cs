@@ -22,17 +22,14 @@ namespace UnityEngine.UI
             set { Set(value); }
         }
 
-        private void Set(bool value, bool sendCallback = true)
+        private void Set(bool value)
         {
             if (m_IsOn == value)
             {
                 return;
             }
             m_IsOn = value;
-            if (sendCallback)
-            {
-                m_OnValueChanged.Invoke(m_IsOn);
-            }
+            m_OnValueChanged.Invoke(m_IsOn);
         }
     }
 }
