@@ -19,7 +19,7 @@ namespace LevelHub
         private static readonly string[] ServerFields = { "ID", "Password", "IsActivated", "IsBanned", "LevelsFeatured", "LevelsInSpotlight" };
 
         private readonly List<Dictionary<string, string>> accounts = new List<Dictionary<string, string>>();
-        internal readonly object sync = new object();
+        private readonly object sync = new object();
 
         // Fields: every field but ID. Reply: 0 registered, 2 bad e-mail, other text an error.
         public string Register(Dictionary<string, string> form)

@@ -161,9 +161,13 @@ namespace LevelHub
             lock (sync)
             {
                 level = ByID(form.Field("id"));
-                if (level == null || level.Featured)
+                if (level == null)
                 {
-                    return level == null ? "No level with ID " + form.Field("id") : "Level " + level.ID + " is already featured";
+                    return "No level with ID " + form.Field("id");
+                }
+                if (level.Featured)
+                {
+                    return "Level " + level.ID + " is already featured";
                 }
                 level.Featured = true;
                 level.PreviouslyFeatured = true;

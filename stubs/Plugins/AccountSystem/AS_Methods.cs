@@ -25,9 +25,7 @@ public static class AS_Methods
             int separator = pair.IndexOf('=');
             string name = WebUtility.UrlDecode(separator < 0 ? pair : pair.Substring(0, separator));
             string value = separator < 0 ? string.Empty : WebUtility.UrlDecode(pair.Substring(separator + 1));
-            AS_MySQLField field = new AS_MySQLField(name, AS_MySQLFieldType.Varchar, false, false, string.Empty);
-            field.stringValue = value;
-            accountInfo.fields.Add(field);
+            AS_MySQLFieldMethods.SetFieldValue(accountInfo, name, value);
         }
         return accountInfo;
     }
