@@ -7,11 +7,9 @@ using UnityEngine;
 [RequireComponent(typeof(AudioSource))]
 public class AudioManager : ManagerBehaviour<AudioManager>
 {
-    private AudioSource audioSource;
-
     public void Play(AudioClip clip, bool loop)
     {
-        AudioSource source = GetAudioSource();
+        AudioSource source = GetComponent<AudioSource>();
         source.clip = clip;
         source.loop = loop;
         // A null clip leaves the manager silent.
@@ -23,19 +21,6 @@ public class AudioManager : ManagerBehaviour<AudioManager>
 
     public void Stop()
     {
-        GetAudioSource().Stop();
-    }
-
-    private AudioSource GetAudioSource()
-    {
-        if (audioSource == null)
-        {
-            audioSource = GetComponent<AudioSource>();
-            if (audioSource == null)
-            {
-                audioSource = gameObject.AddComponent<AudioSource>();
-            }
-        }
-        return audioSource;
+        GetComponent<AudioSource>().Stop();
     }
 }

@@ -3,8 +3,9 @@ using UnityEngine;
 /// <summary>
 /// Moves the player by casting rays from the edges of its BoxCollider2D against collisionMask, so
 /// it stops on floors, ceilings and walls instead of passing through them. collisions tells
-/// DashPlayer what it touched during the last Move. With gravity inverted the ceiling is the ground:
-/// landing on it reports below, so the jump and landing logic work upside down unchanged.
+/// DashPlayer whether it touched a floor or a ceiling during the last Move. With gravity inverted
+/// the ceiling is the ground: landing on it reports below, so the jump and landing logic work
+/// upside down unchanged.
 /// </summary>
 [RequireComponent(typeof(BoxCollider2D))]
 public class Controller2D : MonoBehaviour
@@ -91,9 +92,6 @@ public class Controller2D : MonoBehaviour
                 // Each hit shortens the rays after it, so the nearest wall wins.
                 velocity.x = (hit.distance - skinWidth) * directionX;
                 rayLength = hit.distance;
-
-                collisions.left = directionX == -1;
-                collisions.right = directionX == 1;
             }
         }
     }
@@ -143,7 +141,6 @@ public class Controller2D : MonoBehaviour
         raycastOrigins.bottomLeft = new Vector2(min.x, min.y);
         raycastOrigins.bottomRight = new Vector2(max.x, min.y);
         raycastOrigins.topLeft = new Vector2(min.x, max.y);
-        raycastOrigins.topRight = new Vector2(max.x, max.y);
 
         horizontalRaySpacing = (max.y - min.y) / (horizontalRayCount - 1);
         verticalRaySpacing = (max.x - min.x) / (verticalRayCount - 1);
@@ -151,19 +148,17 @@ public class Controller2D : MonoBehaviour
 
     struct RaycastOrigins
     {
-        public Vector2 topLeft, topRight;
+        public Vector2 topLeft;
         public Vector2 bottomLeft, bottomRight;
     }
 
     public struct CollisionInfo
     {
         public bool above, below;
-        public bool left, right;
 
         public void Reset()
         {
             above = below = false;
-            left = right = false;
         }
     }
 }

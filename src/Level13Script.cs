@@ -18,14 +18,11 @@ public class Level13Script : MonoBehaviour
 	/// </summary>
 	public GameObject PLAYERgameObject, MAINgameObject;
 	public Animation mainAnim;
-	public Animation topCollideAnim;
-	public Animation bottomCollideAnim;
 	public GameObject SPAWNgameObject;
 
 	//Gradient Color
 	public Color blueColor = Color.red, greenColor = Color.red, purpleColor = Color.red, redColor = Color.red, whiteColor = Color.red;
 
-	public ParticleSystem cloudOfSmoke;
 	public Animation CameraAnim;
 
 	/// <summary>

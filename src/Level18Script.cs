@@ -15,8 +15,6 @@ public class Level18Script : MonoBehaviour
     public GameObject PLAYERgameObject;
     public GameObject SPAWNgameObject;
 
-    public ParticleSystem cloudOfSmoke;
-
     void Start()
     {
         PLAYERgameObject.GetComponent<DashPlayer>().flyingcarFunc();

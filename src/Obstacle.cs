@@ -268,7 +268,7 @@ public class Obstacle : MonoBehaviour
 
     public List<BoxCollider2D> GetColliders()
     {
-        return FindComponents<BoxCollider2D>();
+        return new List<BoxCollider2D>(FindComponents<BoxCollider2D>());
     }
 
     /// <summary>
@@ -495,30 +495,15 @@ public class Obstacle : MonoBehaviour
 
     private T FindComponent<T>() where T : Component
     {
-        List<T> found = FindComponents<T>();
-        return found.Count > 0 ? found[0] : null;
+        T[] found = FindComponents<T>();
+        return found.Length > 0 ? found[0] : null;
     }
 
     /// <summary>
-    /// The obstacle's own component first, then its children's, depth first.
+    /// The obstacle's own components first, then its children's, depth first, inactive ones too.
     /// </summary>
-    private List<T> FindComponents<T>() where T : Component
+    private T[] FindComponents<T>() where T : Component
     {
-        List<T> found = new List<T>();
-        AddComponents(transform, found);
-        return found;
-    }
-
-    private static void AddComponents<T>(Transform parent, List<T> found) where T : Component
-    {
-        T component = parent.GetComponent<T>();
-        if (component != null)
-        {
-            found.Add(component);
-        }
-        for (int i = 0; i < parent.childCount; i++)
-        {
-            AddComponents(parent.GetChild(i), found);
-        }
+        return gameObject.GetComponentsInChildren<T>(true);
     }
 }

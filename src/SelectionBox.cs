@@ -110,8 +110,8 @@ public class SelectionBox : MonoBehaviour, IPointerDownHandler, IDragHandler, IP
             Teleporter teleporter = obstacle.GetTeleporter();
             if (teleporter != null) {
                 indices.Add(teleporter.GetOtherTeleporterID());
-                Transform other = teleporter.GetOtherTeleporter().transform.parent;
-                transformInfo.Add(new TransformInfo(other.position, other.lossyScale, other.rotation));
+                Obstacle other = teleporter.GetOtherTeleporter().transform.parent.GetComponent<Obstacle>();
+                transformInfo.Add(other.GetTransformData());
             }
         }
         return transformInfo;
