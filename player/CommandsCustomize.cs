@@ -18,12 +18,9 @@ namespace Player
         {
             Dictionary<string, string> looks = Looks();
             Report(() => Click(a));
-            foreach (var look in Looks())
+            foreach (var look in Changed(looks, Looks()))
             {
-                if (!looks.TryGetValue(look.Key, out string old) || old != look.Value)
-                {
-                    output.WriteLine($"look {look.Key}: {look.Value}");
-                }
+                output.WriteLine($"look {look.Key}: {look.Value}");
             }
         }
 

@@ -1,5 +1,6 @@
 // The level editor's commands: the person's actions that a button press alone can't express (pick from a list, click the grid, drag a slider).
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -12,7 +13,7 @@ namespace Player
         partial void AddEditorCommands()
         {
             Add("press", "Name: press the button of that name on the screen (its listeners, as the scene wired them)", a => Report(() =>
-                EngineHost.SceneObjects().Last(g => g.name == a[0] && g.GetComponent<Button>() != null).GetComponent<Button>().onClick.Invoke()));
+                Named<Button>(a[0]).onClick.Invoke()));
             Add("pick", "N: select the Nth saved level in the editor's level list", a => Report(() =>
                 Find<UIPreEditor>().SetSelectedLevelChoice(SavedLevels()[int.Parse(a[0]) - 1].GetLocalID())));
             Add("category", "Name: open that obstacle category of the build palette (Spikes, Blocks, Decorations...)", a => Report(() =>
@@ -21,10 +22,14 @@ namespace Player
             Add("place", "X Y: click the grid at that point of the level (build mode places the chosen obstacle)", a => Report(() => ClickGrid(Point(a, 0), Point(a, 0))));
             Add("select", "X Y [X2 Y2]: click (or drag a box over) the grid in edit mode", a => Report(() => ClickGrid(Point(a, 0), Point(a, a.Length > 2 ? 2 : 0))));
             Add("slide", "Name value: drag the slider of that object to the value", a => Report(() =>
-                EngineHost.SceneObjects().Last(g => g.name == a[0] && g.GetComponent<Slider>() != null).GetComponent<Slider>().value = Number(a[1])));
+                Named<Slider>(a[0]).value = Number(a[1])));
             Add("runner", "where the playtest's player is", a => output.WriteLine(string.Format(CultureInfo.InvariantCulture, "player at ({0:0.00}, {1:0.00})",
                 Find<DashPlayer>().transform.position.x, Find<DashPlayer>().transform.position.y)));
-            Add("obstacles", "the level's obstacles from left to right: prefab, position, grid cell, rotation, scale, layer", a => ListObstacles());
+            Add("obstacles", "the level's obstacles from left to right: prefab, position, grid cell, rotation, scale, layer", a =>
+            {
+                CustomLevel level = Find<CustomLevel>();
+                ListObstacles(level.GetLevelObstacles(), level);
+            });
         }
 
         private static float Number(string text)
@@ -72,16 +77,26 @@ namespace Player
             EngineHost.ReleaseMouse(0);
         }
 
-        private void ListObstacles()
+        // The obstacles from left to right (bottom to top at one x): prefab, position, the grid cell where a grid is given, rotation, scale, layer.
+        private void ListObstacles(List<Obstacle> obstacles, CustomLevel grid)
         {
-            CustomLevel level = Find<CustomLevel>();
-            foreach (Obstacle o in level.GetLevelObstacles().Where(o => o != null).OrderBy(o => o.transform.position.x).ThenBy(o => o.transform.position.y))
+            foreach (Obstacle o in obstacles.Where(o => o != null).OrderBy(o => o.transform.position.x).ThenBy(o => o.transform.position.y))
             {
                 Vector3 p = o.transform.position;
-                Point2 cell = level.ConvertPositionToPoint(p);
-                output.WriteLine(string.Format(CultureInfo.InvariantCulture, "obstacle {0} at ({1:0.00}, {2:0.00}) cell ({3}, {4}) rotation {5:0} scale {6:0.0} layer {7}",
-                    (o.GetOriginalPrefab() ?? o).name, p.x, p.y, cell.x, cell.y, o.transform.eulerAngles.z, o.transform.lossyScale.x, o.GetLayer()));
+                string cell = "";
+                if (grid != null)
+                {
+                    Point2 point = grid.ConvertPositionToPoint(p);
+                    cell = $" cell ({point.x}, {point.y})";
+                }
+                output.WriteLine(string.Format(CultureInfo.InvariantCulture, "obstacle {0} at ({1:0.00}, {2:0.00}){3} rotation {4:0} scale {5:0.0} layer {6}",
+                    PrefabName(o), p.x, p.y, cell, o.transform.eulerAngles.z, o.transform.lossyScale.x, o.GetLayer()));
             }
+        }
+
+        private static string PrefabName(Obstacle o)
+        {
+            return (o.GetOriginalPrefab() ?? o).name;
         }
     }
 }

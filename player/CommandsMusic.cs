@@ -23,9 +23,9 @@ namespace Player
             Add("effects", "N: open the effects of music line N (click its ID)", a => Report(() =>
                 Find<CustomLevel>().GetMusicLines().First(l => l.GetID() == int.Parse(a[0])).EditMusicLineEffects()));
             Add("drop", "Name N: choose option N of the list of that name", a => Report(() =>
-                EngineHost.SceneObjects().Last(g => g.name == a[0] && g.GetComponent<Dropdown>() != null).GetComponent<Dropdown>().value = int.Parse(a[1]) - 1));
+                Named<Dropdown>(a[0]).value = int.Parse(a[1]) - 1));
             Add("toggle", "Name on|off: switch the toggle of that name", a => Report(() =>
-                EngineHost.SceneObjects().Last(g => g.name == a[0] && g.GetComponent<Toggle>() != null).GetComponent<Toggle>().isOn = a[1] == "on"));
+                Named<Toggle>(a[0]).isOn = a[1] == "on"));
             Add("shown", "what the playtest shows of the lines' effects: background, animations, particle colour, time scale", a => Shown());
             Add("triggers", "the level's triggers (type, group, settings) and the groups of its obstacles", a => Triggers());
             Add("playtest", "seconds: start the playtest and let it run, printing each trigger as it fires, then the grouped obstacles", a => Playtest(float.Parse(a[0], CultureInfo.InvariantCulture)));
@@ -52,7 +52,7 @@ namespace Player
         private void ChooseSong(string[] a)
         {
             int playlist = System.Array.IndexOf(Playlists, a[0]);
-            Toggle[] toggles = Playlists.Select(p => EngineHost.SceneObjects().Last(g => g.name == p && g.GetComponent<Toggle>() != null).GetComponent<Toggle>()).ToArray();
+            Toggle[] toggles = Playlists.Select(Named<Toggle>).ToArray();
             for (int i = 0; i < toggles.Length; i++)
             {
                 if (i != playlist)
@@ -136,7 +136,7 @@ namespace Player
                 Trigger t = o.GetTrigger();
                 string settings = t == null ? "" : string.Format(CultureInfo.InvariantCulture, " {0} trigger: group {1}, distance ({2}, {3}), duration {4}, speed {5}, clockwise {6}, on enter {7}, on start {8}, always {9}",
                     t.GetTriggerType(), t.GetGroupID(), t.GetDistances()[0], t.GetDistances()[1], t.GetDuration(), t.GetSpeed(), t.GetClockwiseFlag(), t.GetEnterActivationFlag(), t.GetStartActivationFlag(), t.GetAlwaysActiveFlag());
-                output.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} at ({1:0.00}, {2:0.00}) groups [{3}]{4}", (o.GetOriginalPrefab() ?? o).name, o.transform.position.x, o.transform.position.y,
+                output.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} at ({1:0.00}, {2:0.00}) groups [{3}]{4}", PrefabName(o), o.transform.position.x, o.transform.position.y,
                     string.Join(" ", o.GetGroups()), settings));
             }
         }
@@ -159,7 +159,7 @@ namespace Player
             EngineHost.RunSeconds(seconds);
             foreach (Obstacle o in Find<CustomLevel>().GetLevelObstacles().Where(o => o != null && o.GetGroups().Count > 0))
             {
-                output.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} at ({1:0.00}, {2:0.00}) rotation {3:0} alpha {4:0.0}", (o.GetOriginalPrefab() ?? o).name,
+                output.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} at ({1:0.00}, {2:0.00}) rotation {3:0} alpha {4:0.0}", PrefabName(o),
                     o.transform.position.x, o.transform.position.y, o.transform.eulerAngles.z, o.GetComponent<SpriteRenderer>().color.a));
             }
         }

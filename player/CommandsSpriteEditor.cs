@@ -121,7 +121,7 @@ namespace Player
                     drawer.LoadTexture();
                 }
                 TypeInto("FileName", name);
-                EngineHost.SceneObjects().Last(g => g.name == "SaveLoadButton").GetComponent<Button>().onClick.Invoke();
+                Named<Button>("SaveLoadButton").onClick.Invoke();
             });
             if (save && File.Exists(file))
             {

@@ -261,12 +261,10 @@ namespace Player
             return component;
         }
 
-        // An image with one of the customize *Pref components and its sprites (count: the choices it has).
+        // A look whose sprites are named after its *Pref component.
         private static T Pref<T>(GameObject parent, string name, int count) where T : Component
         {
-            GameObject go = Obj(name, parent);
-            go.AddComponent<Image>();
-            return Sprites(go.AddComponent<T>(), count);
+            return Look<T>(parent, name, typeof(T).Name, count).GetComponent<T>();
         }
 
         private static T Sprites<T>(T pref, int count) where T : Component

@@ -11,7 +11,7 @@ namespace Player
     {
         static partial void RegisterCommunity()
         {
-            EngineHost.ExtendScene("Boot", () => Scenes.Set(Object.FindObjectOfType<GameManager>(), "musicOrganizer", CommunityScreens.Songs()));
+            EngineHost.ExtendScene("Boot", () => Scenes.Set(Object.FindObjectOfType<GameManager>(), "musicOrganizer", LevelEditorScene.Songs()));
             EngineHost.RegisterPrefab("Community/LevelResult", CommunityScreens.LevelResult);
             EngineHost.RegisterPrefab("Community/EndLevel", CommunityScreens.EndLevel);
             EngineHost.ExtendPrefab("searchcanvas", CommunityScreens.SearchLevels);
@@ -36,25 +36,6 @@ namespace Player
         private static T UI<T>(string name, GameObject parent) where T : Component
         {
             return LevelEditorScene.UI<T>(name, parent);
-        }
-
-        private static List<Sprite> Icons(int n)
-        {
-            var icons = new List<Sprite>();
-            for (int i = 0; i < n; i++)
-            {
-                icons.Add(new Sprite());
-            }
-            return icons;
-        }
-
-        // The game's own songs (GameManager's organizer), named as the editor's song choice names them.
-        public static MusicOrganizer Songs()
-        {
-            MusicOrganizer organizer = ScriptableObject.CreateInstance<MusicOrganizer>();
-            Set(organizer, "clipNames", new[] { "Original Song 1", "Original Song 2" });
-            Set(organizer, "audioClips", new[] { AudioClip.Create("Original Song 1", 44100 * 30, 1, 44100, false), AudioClip.Create("Original Song 2", 44100 * 45, 1, 44100, false) });
-            return organizer;
         }
 
         // One row of a level list: its texts, difficulty icon and the download/open button's icon.
@@ -180,7 +161,7 @@ namespace Player
             menu.levelGrid = Obj("Levels", menu.levelPage);
             menu.levelSearchResultPrefab = Resources.Load<GameObject>("Community/LevelResult");
             menu.numResultsPerPage = 10;
-            Set(menu, "difficultyIcons", Icons(7));
+            Set(menu, "difficultyIcons", new List<Sprite>(Sprites("difficulty", 7)));
             menu.miniProfile = MiniProfile(canvas, null);
             Set(menu.miniProfile.GetComponent<MiniProfile>(), "recentlyDownloadedMenu", menu);
             menu.miniProfile.SetActive(false);
@@ -191,11 +172,7 @@ namespace Player
         // The goal of a downloaded level: DashPlayer stops at its tag, DownloadedEndLevel opens the completion canvas.
         public static GameObject EndLevel()
         {
-            GameObject end = Obj("EndLevel");
-            end.tag = "EndLevel";
-            BoxCollider2D box = end.AddComponent<BoxCollider2D>();
-            box.isTrigger = true;
-            box.size = new Vector2(0.5f, 40f);
+            GameObject end = Pickup("EndLevel", "EndLevel", new Vector2(0.5f, 40f), Vector2.zero);
             end.AddComponent<DownloadedEndLevel>();
             return end;
         }
@@ -233,7 +210,7 @@ namespace Player
             ground.offset = new Vector2(0f, -0.5f);
             SpriteRenderer floorImage = UI<SpriteRenderer>("Ground", floor);
             AssignFloorImage floorDesign = floorImage.gameObject.AddComponent<AssignFloorImage>();
-            floorDesign.colorSprites = Icons(5).ToArray();
+            floorDesign.colorSprites = Sprites("floor image", 5);
             floorDesign.thisRenderer = floorImage;
 
             DashPlayer player = LevelEditorScene.Runner();
@@ -255,7 +232,7 @@ namespace Player
             gradient.gameObject.AddComponent<CanvasGroup>();
             Image pattern = UI<Image>("BackgroundPattern", canvas);
             AssignBackgroundImage patternDesign = pattern.gameObject.AddComponent<AssignBackgroundImage>();
-            patternDesign.colorSprites = Icons(10).ToArray();
+            patternDesign.colorSprites = Sprites("background image", 10);
             patternDesign.thisRenderer = pattern;
 
             GameObject mainParent = Obj("MainParent");

@@ -229,14 +229,6 @@ namespace Player
                 return popup;
             }
 
-            private static GameObject Look<T>(GameObject parent, string name, string kind, int count) where T : Component
-            {
-                GameObject go = Obj(name, parent);
-                go.AddComponent<Image>();
-                Set(go.AddComponent<T>(), "colorSprites", Sprites(kind, count));
-                return go;
-            }
-
             private static string Words(string name)
             {
                 return string.Concat(name.Select((ch, i) => i > 0 && char.IsUpper(ch) ? " " + char.ToLower(ch) : char.ToLower(ch).ToString()));

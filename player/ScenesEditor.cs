@@ -386,17 +386,7 @@ namespace Player
             GameObject spawnPoint = Scenes.Obj("ObstacleSpawnPoint", player.gameObject);
             spawnPoint.transform.localPosition = new Vector3(10f, 0f, 0f);
             Set(playtest, "obstacleSpawnPoint", spawnPoint);
-            Set(playtest, "endLevelPrefab", Prefab("Level Editor/EndLevel", () =>
-            {
-                GameObject end = Scenes.Obj("EndLevel");
-                end.tag = "EndLevel";
-                BoxCollider2D box = end.AddComponent<BoxCollider2D>();
-                box.isTrigger = true;
-                box.size = new Vector2(0.5f, 40f);
-                return end;
-            }));
-            Set(playtest, "groundImgs", new Sprite[] { new Sprite() });
-            Set(playtest, "backgroundImgs", new Sprite[] { new Sprite() });
+            Set(playtest, "endLevelPrefab", Prefab("Level Editor/EndLevel", () => Pickup("EndLevel", "EndLevel", new Vector2(0.5f, 40f), Vector2.zero)));
         }
 
         // The player that a playtest runs, with the objects DashPlayer looks up.
@@ -429,10 +419,7 @@ namespace Player
         private static UIMusicSelection MusicSelection(GameObject ui)
         {
             UIMusicSelection music = ui.AddComponent<UIMusicSelection>();
-            MusicOrganizer organizer = ScriptableObject.CreateInstance<MusicOrganizer>();
-            Set(organizer, "clipNames", new[] { "Original Song 1", "Original Song 2" });
-            Set(organizer, "audioClips", new[] { AudioClip.Create("Original Song 1", 44100 * 30, 1, 44100, false), AudioClip.Create("Original Song 2", 44100 * 45, 1, 44100, false) });
-            Set(music, "musicOrganizer", organizer);
+            Set(music, "musicOrganizer", Songs());
             GameObject toggles = Scenes.Obj("Playlists", ui);
             GameObject dropdowns = Scenes.Obj("Songs", ui);
             foreach (string name in new[] { "Originals", "Prirozo", "Tasty", "TastyAlbums" })
@@ -453,6 +440,15 @@ namespace Player
             Set(music, "musicLoadingScreen", loading);
             Set(music, "musicLineGenerationButton", Btn("GenerateLines", ui));
             return music;
+        }
+
+        // The game's own songs (the editor's and GameManager's organizer), named as the editor's song choice names them.
+        public static MusicOrganizer Songs()
+        {
+            MusicOrganizer organizer = ScriptableObject.CreateInstance<MusicOrganizer>();
+            Set(organizer, "clipNames", new[] { "Original Song 1", "Original Song 2" });
+            Set(organizer, "audioClips", new[] { AudioClip.Create("Original Song 1", 44100 * 30, 1, 44100, false), AudioClip.Create("Original Song 2", 44100 * 45, 1, 44100, false) });
+            return organizer;
         }
 
         private static UIEditorMode EditorMode(GameObject ui, GameObject canvas, GameObject grid)

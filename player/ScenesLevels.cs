@@ -223,7 +223,7 @@ namespace Player
         }
 
         // A trigger that DashPlayer checks by its tag.
-        private static GameObject Pickup(string name, string tag, Vector2 size, Vector2 offset)
+        public static GameObject Pickup(string name, string tag, Vector2 size, Vector2 offset)
         {
             GameObject go = Obj(name);
             go.tag = tag;

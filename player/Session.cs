@@ -100,20 +100,14 @@ namespace Player
             {
                 output.WriteLine($"closed: {go.name}");
             }
-            foreach (var t in Texts())
+            foreach (var t in Changed(texts, Texts()))
             {
-                if (!texts.TryGetValue(t.Key, out string old) || old != t.Value)
-                {
-                    output.WriteLine($"text {t.Key}: {t.Value}");
-                }
+                output.WriteLine($"text {t.Key}: {t.Value}");
             }
             var nowPrefs = EngineHost.Prefs();
-            foreach (var p in nowPrefs)
+            foreach (var p in Changed(prefs, nowPrefs))
             {
-                if (!prefs.TryGetValue(p.Key, out string old) || old != p.Value)
-                {
-                    output.WriteLine($"saved {p.Key} = {Short(p.Value)}");
-                }
+                output.WriteLine($"saved {p.Key} = {Short(p.Value)}");
             }
             foreach (string k in prefs.Keys.Except(nowPrefs.Keys))
             {
@@ -123,6 +117,12 @@ namespace Player
             {
                 output.WriteLine($"engine error: {e}");
             }
+        }
+
+        // The entries that are new, or hold another value than before.
+        private static IEnumerable<KeyValuePair<string, string>> Changed(Dictionary<string, string> before, Dictionary<string, string> now)
+        {
+            return now.Where(p => !before.TryGetValue(p.Key, out string old) || old != p.Value);
         }
 
         private static string Short(string value)
@@ -173,6 +173,12 @@ namespace Player
         private static T Find<T>() where T : Component
         {
             return EngineHost.SceneObjects().Select(g => g.GetComponent<T>()).LastOrDefault(c => c != null);
+        }
+
+        // The component on the newest object of that name on the screen that has one.
+        private static T Named<T>(string name) where T : Component
+        {
+            return EngineHost.SceneObjects().Last(g => g.name == name && g.GetComponent<T>() != null).GetComponent<T>();
         }
 
         private static Component Find(string typeName)

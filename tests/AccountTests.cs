@@ -20,10 +20,12 @@ namespace Tests
             app.StartAsync().GetAwaiter().GetResult();
         }
 
+        public string Url => app.Urls.First();
+
         public PlayerRun Player()
         {
             MailServer mail = app.Services.GetRequiredService<MailServer>();
-            var player = new PlayerRun { Proxy = app.Urls.First() };
+            var player = new PlayerRun { Proxy = Url };
             player.Settings["GAME_SMTP_HOST"] = "127.0.0.1";
             player.Settings["GAME_SMTP_PORT"] = mail.Port.ToString();
             player.Settings["SSL_CERT_FILE"] = mail.CertificatePath;

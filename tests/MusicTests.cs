@@ -63,10 +63,7 @@ namespace Tests
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             PlayerRun run = new PlayerRun { Proxy = "http://127.0.0.1:" + port };
-            var start = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "player.dll")) { RedirectStandardInput = true, RedirectStandardOutput = true };
-            start.Environment["GAME_DATA"] = run.DataFolder;
-            start.Environment["HTTP_PROXY"] = run.Proxy;
-            using Process player = Process.Start(start);
+            using Process player = Process.Start(run.StartInfo());
             player.StandardInput.WriteLine(string.Join("\n", NewLevel.Concat(new[] { "click UIMusicSelection.RetrySongListDownload", "click UIDialogBox.AcknowledgeMessage", "songs" })));
             string before = "";
             while (!before.Contains("playing:"))

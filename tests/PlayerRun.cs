@@ -16,13 +16,13 @@ namespace Tests
         // More environment settings of the run, e.g. GAME_SMTP_HOST, GAME_SMTP_PORT, SSL_CERT_FILE.
         public Dictionary<string, string> Settings { get; } = new Dictionary<string, string>();
 
-        public string Run(params string[] commands)
+        // The player's process with this run's data folder, proxy and settings, typed to and read from.
+        public ProcessStartInfo StartInfo()
         {
             var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "player.dll"))
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
-                RedirectStandardError = true,
             };
             start.Environment["GAME_DATA"] = DataFolder;
             start.Environment["HTTP_PROXY"] = Proxy;
@@ -30,6 +30,13 @@ namespace Tests
             {
                 start.Environment[setting.Key] = setting.Value;
             }
+            return start;
+        }
+
+        public string Run(params string[] commands)
+        {
+            ProcessStartInfo start = StartInfo();
+            start.RedirectStandardError = true;
             using Process process = Process.Start(start);
             process.StandardInput.WriteLine(string.Join("\n", commands));
             process.StandardInput.Close();

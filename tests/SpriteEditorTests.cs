@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using Microsoft.AspNetCore.Builder;
 using Xunit;
 
 namespace Tests
@@ -15,32 +14,23 @@ namespace Tests
         [Fact]
         public async Task J14_DrawSaveAndSubmitACharacter()
         {
-            WebApplication hub = LevelHub.LevelHubServer.Build(new[] { "--urls", "http://127.0.0.1:0", "--smtp-port", "0",
-                "--cert-file", Path.Combine(Path.GetTempPath(), "sprite-tests-smtp.pem") });
-            await hub.StartAsync();
-            try
-            {
-                var player = new PlayerRun { Proxy = hub.Urls.First() };
-                string output = player.Run(Open, "color FF0000", "click SpriteDrawer.SetBrushRadius 2", "paint 10 10",
-                    "click SpriteDrawer.ActivateEraser", "click SpriteDrawer.SetBrushRadius 1", "paint 10 10",
-                    "save hero", "click SpriteDrawer.SubmitTexture", "quit");
-                Assert.Contains("changed 9 pixels\n  9 to #FF0000FF: 9,9 10,9 11,9 9,10 10,10 11,10 9,11 10,11 11,11\n", output);
-                Assert.Contains("changed 1 pixels\n  1 to #FFFFFFFF: 10,10", output);
-                Assert.DoesNotContain("engine error", output);
+            using var hub = new LevelHubRun();
+            PlayerRun player = hub.Player();
+            string output = player.Run(Open, "color FF0000", "click SpriteDrawer.SetBrushRadius 2", "paint 10 10",
+                "click SpriteDrawer.ActivateEraser", "click SpriteDrawer.SetBrushRadius 1", "paint 10 10",
+                "save hero", "click SpriteDrawer.SubmitTexture", "quit");
+            Assert.Contains("changed 9 pixels\n  9 to #FF0000FF: 9,9 10,9 11,9 9,10 10,10 11,10 9,11 10,11 11,11\n", output);
+            Assert.Contains("changed 1 pixels\n  1 to #FFFFFFFF: 10,10", output);
+            Assert.DoesNotContain("engine error", output);
 
-                byte[] file = File.ReadAllBytes(Path.Combine(player.DataFolder, "Created Sprites", "Main Character", "hero.png"));
-                var png = BigGustave.Png.Open(file);
-                Assert.Equal((40, 40), (png.Width, png.Height));
-                Assert.Equal(255, png.GetPixel(9, 39 - 10).R);
-                Assert.Equal((255, 255), (png.GetPixel(10, 39 - 10).G, png.GetPixel(0, 0).G));
+            byte[] file = File.ReadAllBytes(Path.Combine(player.DataFolder, "Created Sprites", "Main Character", "hero.png"));
+            var png = BigGustave.Png.Open(file);
+            Assert.Equal((40, 40), (png.Width, png.Height));
+            Assert.Equal(255, png.GetPixel(9, 39 - 10).R);
+            Assert.Equal((255, 255), (png.GetPixel(10, 39 - 10).G, png.GetPixel(0, 0).G));
 
-                string held = await new HttpClient(new HttpClientHandler { UseProxy = false }).GetStringAsync(hub.Urls.First() + "/characters");
-                Assert.Equal($"1  by , {file.Length} bytes, PNG\n", held);
-            }
-            finally
-            {
-                await hub.StopAsync();
-            }
+            string held = await new HttpClient(new HttpClientHandler { UseProxy = false }).GetStringAsync(hub.Url + "/characters");
+            Assert.Equal($"1  by , {file.Length} bytes, PNG\n", held);
         }
 
         [Fact]
