@@ -89,6 +89,7 @@ namespace Player
             resend.emailInputField.onEndEdit.AddListener(resend.OnEmailModificationEnd);
             resend.resendButton = Obj("ResendButton", resend.gameObject).AddComponent<Button>();
             check.playerProfile = profile;
+            Labels(panel, typeof(TranslateRegisterLogin), typeof(TranslateLogin), typeof(TranslateLogout), typeof(TranslateNewAccount), typeof(TranslateCreateAnAccount), typeof(TranslateResendEmail));
 
             GameObject screen = profile.ProfileScreen = check.ProfileScreen = Obj("ProfileScreen", panel);
             profile.idText = Obj("ID", screen).AddComponent<Text>();
@@ -164,6 +165,8 @@ namespace Player
             search.searchMenu = Obj("SearchMenu", canvas);
             search.searchInputField = Obj("SearchInput", search.searchMenu).AddComponent<InputField>();
             search.searchInputField.onValueChanged.AddListener(search.ProcessEntry);
+            Labels(search.searchMenu, typeof(TranslateSearch), typeof(TranslateNameID), typeof(TranslateLevelSearch), typeof(TranslateUserSearch), typeof(TranslateMostDownloaded),
+                typeof(TranslateMostLoved), typeof(TranslateTrending));
             var difficulty = new List<GameObject>();
             var time = new List<GameObject>();
             for (int i = 0; i < 7; i++)

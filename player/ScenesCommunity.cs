@@ -191,6 +191,7 @@ namespace Player
             complete.LEVELCOMPLETEgameObject = screen;
             complete.LevelComplete = Hidden("LevelComplete", screen);
             complete.PracticeComplete = Hidden("PracticeComplete", screen);
+            Labels(screen, typeof(TranslateLevelComplete), typeof(TranslatePracticeComplete));
             return canvas;
         }
 

@@ -85,6 +85,8 @@ namespace Player
                 GameObject plane = Obj("PlaneAR", canvas);
                 options.planeAR = plane.AddComponent<MeshRenderer>();
                 plane.AddComponent<ARScript>();
+                Labels(canvas, typeof(TranslateOptions), typeof(TranslateVolume), typeof(TranslateReset), typeof(TranslateResetStats), typeof(TranslateYouCantUndoThis),
+                    typeof(TranslateUpdateAchievements), typeof(TranslateSongs), typeof(TranslateSpecialThanks), typeof(TranslateHowToPlay), typeof(TranslateEveryplay));
                 return canvas;
             }
 
@@ -123,6 +125,7 @@ namespace Player
                 box.MAINCANVASgameObject = canvas;
                 box.LennyBoxGO = Obj("LennyBox", box.gameObject);
                 box.UnityAdsButtonChar = Obj("PrizeButton", box.gameObject);
+                Labels(canvas, typeof(TranslateCustomizeExtras), typeof(TranslateCustomizeLevels), typeof(TranslateVehicle), typeof(TranslateTapToChangeColor));
                 return canvas;
             }
 
@@ -158,6 +161,9 @@ namespace Player
                 Choice<CustomizeTrophySound>(canvas, "TrophySound", typeof(TrophySoundNumber), 6);
                 Choice<CustomizePlaySounds>(canvas, "PlaySound", typeof(PlaySoundsNumber), 6);
                 Choice<CustomizeHoverboardAnimation>(canvas, "HoverboardAnimation", typeof(HoverboardAnimationNumber), 6);
+                Labels(canvas, typeof(TranslateTrail), typeof(TranslateTrailColor), typeof(TranslateDeathSound), typeof(TranslateGameOverSound), typeof(TranslateTrophySound),
+                    typeof(TranslatePlaySounds), typeof(TranslateSceneAnim), typeof(TranslateHoverboardAnimation), typeof(TranslatePowerUp), typeof(TranslatePowerUpImage),
+                    typeof(TranslatePracticeMenuSong), typeof(TranslateVictorySongs));
                 return canvas;
             }
 
@@ -181,6 +187,7 @@ namespace Player
                 Choice<CustomizeFloorImage>(canvas, "FloorImage", null, 5);
                 Choice<CustomizeBackgroundColor>(canvas, "BackgroundColor", typeof(BackgroundColorNumber), 12);
                 Choice<CustomizeBackgroundImage>(canvas, "BackgroundImage", typeof(BackgroundImageNumber), 10);
+                Labels(canvas, typeof(TranslateGround));
                 return canvas;
             }
 

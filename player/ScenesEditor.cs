@@ -71,6 +71,7 @@ namespace Player
             menu.newFeaturedIcon = Hidden("NewFeaturedIcon", canvas);
             Set(menu, "mainMenuButtons", new List<Button>());
             Set(menu, "loadingMessage", Hidden("Loading", canvas));
+            Labels(canvas, typeof(TranslateLevelEditor), typeof(TranslateLevelEditorWIP), typeof(TranslateSaved), typeof(TranslateFeatured), typeof(TranslateRecentlyPlayed));
             return canvas;
         }
 
@@ -163,6 +164,7 @@ namespace Player
             Set(editorMode, "buildModeButton", build.gameObject);
             UIPreEditor pre = ui.AddComponent<UIPreEditor>();
             PreEditor(pre, ui);
+            Labels(ui, typeof(TranslateObstacle), typeof(TranslateMusicLine));
             return pre;
         }
 
@@ -192,6 +194,7 @@ namespace Player
             Set(pre, "musicLineOptions", Hidden("MusicLineOptions", newMenu));
             Set(pre, "saveOptions", Hidden("SaveOptions", newMenu));
             Set(pre, "createButton", Btn("Create", newMenu));
+            Labels(newMenu, typeof(TranslateCreate), typeof(TranslateName), typeof(TranslateDescriptionOptional), typeof(TranslateSelectASong), typeof(TranslatePreview));
             GameObject viewMenu = Hidden("ViewLevelsMenu", mainMenu);
             Set(pre, "viewLevelsMenu", viewMenu);
             Set(pre, "viewGridLayout", Scenes.Obj("Levels", viewMenu));
@@ -204,6 +207,7 @@ namespace Player
             Set(pre, "copiedNameMenu", Hidden("CopyMenu", viewMenu));
             Set(pre, "copiedLevelName", UI<InputField>("CopiedLevelName", viewMenu));
             Set(pre, "newLevelName", UI<InputField>("NewLevelName", viewMenu));
+            Labels(viewMenu, typeof(TranslateSavedLevels), typeof(TranslateLevelName));
             Set(pre, "songLoadingScreen", Hidden("SongLoading", ui));
             Set(pre, "ratingIcons", new List<Sprite>());
             Set(pre, "savedLevelPrefab", Prefab("Level Editor/SavedLevel", SavedLevel));
@@ -496,6 +500,8 @@ namespace Player
             {
                 Set(selection, name, Btn(name.Substring(0, 1).ToUpper() + name.Substring(1, name.Length - 7), editUI));
             }
+            Labels(editUI, typeof(TranslateCopy), typeof(TranslatePaste), typeof(TranslateFreeScale), typeof(TranslateScale), typeof(TranslateColorMod),
+                typeof(TranslateLayerMod), typeof(TranslateSetGroup), typeof(TranslateGridSnap));
             Set(selection, "obstacleCategorizer", Categorizer);
             Set(selection, "editOptionOrganizer", EditOptions);
             GameObject categories = Scenes.Obj("Categories", ui);

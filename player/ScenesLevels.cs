@@ -36,7 +36,7 @@ namespace Player
             EngineHost.RegisterPrefab("levelscanvaslandscape", () => LevelSelect("levelscanvaslandscape"));
             EngineHost.RegisterPrefab("LevelCompleteCanvas", () => CompleteScreen<DashLevelCompleteScript>("LevelCompleteCanvas"));
             EngineHost.RegisterPrefab("LevelCompleteEndless", () => CompleteScreen<Level7CompleteCanvas>("LevelCompleteEndless"));
-            EngineHost.RegisterPrefab("pausecanvas", () => { GameObject pause = Obj("pausecanvas"); pause.AddComponent<PauseDashScript>(); return pause; });
+            EngineHost.RegisterPrefab("pausecanvas", () => { GameObject pause = Obj("pausecanvas"); pause.AddComponent<PauseDashScript>(); Labels(pause, typeof(TranslatePractice), typeof(TranslateProgressBar)); return pause; });
             EngineHost.RegisterPrefab("Levels/Hazard", () => Pieces(Pickup("Hazard", "Respawn", new Vector2(0.5f, 0.5f), new Vector2(0, 2f))));
             EngineHost.RegisterPrefab("Levels/EndlessHazard", () => Pieces(Pickup("Hazard", "EndlessRespawn", new Vector2(0.5f, 0.5f), Vector2.zero)));
             for (int n = 1; n <= 4; n++)
@@ -258,6 +258,9 @@ namespace Player
             Set(complete, "text2", Obj("Text2", screen).AddComponent<Text>());
             Set(complete, "NextLevelGO", Obj("NextLevel", screen));
             ((GameObject)typeof(T).GetField("NextLevelGO").GetValue(complete)).SetActive(false);
+            Set(complete, "LevelComplete", Hidden("LevelComplete", screen));
+            Set(complete, "PracticeComplete", Hidden("PracticeComplete", screen));
+            Labels(screen, typeof(TranslateLevelComplete), typeof(TranslatePracticeComplete), typeof(TranslateNextLevel), typeof(TranslateNewBest));
             TriesCounterEND tries = screen.AddComponent<TriesCounterEND>();
             tries.txt = Obj("Tries", screen).AddComponent<Text>();
             tries.txt2 = Obj("Deaths", screen).AddComponent<Text>();
@@ -274,6 +277,7 @@ namespace Player
             GameObject image = Obj("LevelImage", canvas);
             image.AddComponent<ChangeLevelImage>().thisImage = image.AddComponent<Image>();
             buttons.LEVELIMAGEgameObject = image;
+            Labels(canvas, typeof(TranslateEndless));
             return canvas;
         }
 

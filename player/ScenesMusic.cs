@@ -108,6 +108,7 @@ namespace Player
             {
                 Scenes.Set(options, name, LevelEditorScene.Btn(name, panel));
             }
+            Scenes.Labels(panel, typeof(TranslateTapToAddMusicLine), typeof(TranslateFirstLine));
         }
 
         // The level style menu, loaded over the editor.
@@ -148,6 +149,7 @@ namespace Player
             options.backgroundImage = LevelEditorScene.UI<Image>("Background", menu);
             options.backgroundImgs = Backgrounds;
             options.shine = LevelEditorScene.UI<Image>("Shine", menu);
+            Scenes.Labels(menu, typeof(TranslateExtraOptions), typeof(TranslateDecorationColors), typeof(TranslateSpikeDesign), typeof(TranslateEndOfLevel));
         }
 
         // A decaying tone at every beat of the clip's length.
@@ -265,6 +267,7 @@ namespace Player
             }
             Scenes.Set(effects, "playerStartToggle", LevelEditorScene.UI<Toggle>("PlayerStart", menu));
             Scenes.Set(effects, "slowMoToggle", LevelEditorScene.UI<Toggle>("SlowMotion", menu));
+            Scenes.Labels(menu, typeof(TranslateColorAnimation), typeof(TranslateParticleColor), typeof(TranslateTopSpikesAnimation), typeof(TranslatePlayerStart), typeof(TranslateSlowMotion));
         }
 
         // The trigger's settings, loaded over the editor: one page per TriggerType, in its order; each object is named after its field.
@@ -304,6 +307,8 @@ namespace Player
                 ((Dropdown)Scenes.Set(ui, field, LevelEditorScene.UI<Dropdown>(field, Page(field)))).AddOptions(new List<string> { "Linear", "Ease In", "Ease Out" });
             }
             Scenes.Set(ui, "appearMethodText", LevelEditorScene.UI<Text>("appearMethodText", Page("appear")));
+            Scenes.Labels(menu, typeof(TranslateSpeed), typeof(TranslateClockwise), typeof(TranslateCounterclockwise), typeof(TranslateDuration), typeof(TranslateFlashDelay),
+                typeof(TranslateOnEnter), typeof(TranslateOnStart), typeof(TranslateGroup), typeof(TranslateRotationGroup));
         }
 
         // A value shown in a text box and on a slider, each keeping the other in step.

@@ -27,6 +27,7 @@ namespace Player
         private static GameObject SpriteEditor(string name)
         {
             GameObject root = Obj(name);
+            Labels(root, typeof(TranslateTextureEditor));
             // Undoes the menu's placement of the prefab, so the drawing lies at the world's origin, on z = 0.
             GameObject editor = Obj("Editor", root);
             editor.transform.localPosition = new Vector3(0f, -1.1f, 3.9f);

@@ -119,6 +119,7 @@ public class MainMenuButtonScript : MonoBehaviour
         }
         // Restore the saved mute state. A value of 1 pauses all audio; any other value, including
         // the missing-key default of 0, lets it play.
+        soundOn = PlayerPrefs.GetInt("mute") != 1;
         if(PlayerPrefs.GetInt("mute") == 1)
         {
             AudioListener.pause = true;

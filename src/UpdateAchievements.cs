@@ -49,13 +49,13 @@ public class UpdateAchievements : MonoBehaviour {
 		
 		if(PlayerPrefs.GetInt("Unlock26") == 1)
 		{
-			SteamUserStats.SetAchievement("NEW_ACHIEVEMENT_1_3");
+			SteamUserStats.SetAchievement("NEW_ACHIEVEMENT_1_5");
 			SteamUserStats.StoreStats();
 		} 
 		
 		if(PlayerPrefs.GetInt("Unlock4") == 1)
 		{
-			SteamUserStats.SetAchievement("NEW_ACHIEVEMENT_1_5");
+			SteamUserStats.SetAchievement("NEW_ACHIEVEMENT_1_3");
 			SteamUserStats.StoreStats();
 		} 
 		
@@ -226,7 +226,7 @@ public class UpdateAchievements : MonoBehaviour {
 		
 		if(PlayerPrefs.GetInt("Unlock16") == 1)
 		{
-			SteamUserStats.SetAchievement("NEW_ACHIEVEMENT_1_1");
+			SteamUserStats.SetAchievement("NEW_ACHIEVEMENT_2_1");
 			SteamUserStats.StoreStats();
 		} 
 		

@@ -103,8 +103,9 @@ namespace Tests
             Assert.Contains("NewFeaturedIcon does not show", output);
 
             Post(player, "/operator/feature?id=3");
-            output = player.Run(With(ToEditorMenu, new[] { "shows NewFeaturedIcon", "click UIMainMenu.FeaturedButton", "click FeaturedMainMenu.RightButton" }));
-            Assert.Contains("NewFeaturedIcon shows", output);
+            output = player.Run(With(ToEditorMenu.Take(1), new[] { "shows NewFeaturedIcon" }, ToEditorMenu.Skip(1), new[] { "shows NewFeaturedIcon",
+                "click UIMainMenu.FeaturedButton", "click FeaturedMainMenu.RightButton" }));
+            Assert.Equal(2, Regex.Matches(output, "NewFeaturedIcon shows").Count);
             Assert.Contains("featuredcanvas(Clone)/Featured1/Contents/Name: Spike Run", output);
             Assert.Contains("featuredcanvas(Clone)/Featured2/Contents/Name: Spike Maze", output);
             Assert.Contains("NewFeaturedIcon does not show", player.Run(With(ToEditorMenu, new[] { "shows NewFeaturedIcon" })));

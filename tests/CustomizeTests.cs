@@ -15,7 +15,7 @@ namespace Tests
         public void J3_OptionsApplyVolumeMuteResolutionDetailAndAr()
         {
             var player = new PlayerRun();
-            player.SaveInts(new { Unlock1 = 1 });
+            player.SaveInts(new { Unlock1 = 1, Unlock26 = 1 });
             string output = player.Run("click MainMenuButtonScript.OptionsButton", "click OptionsScript.RightButtonVolume",
                 "click OptionsScript.RightButtonVolume", "click OptionsScript.audioBtn", "click OptionsScript.ScreenResBtn",
                 "click OptionsScript.screen04func", "click OptionsScript.LowHighDetailMode", "click OptionsScript.ARMode",
@@ -27,6 +27,7 @@ namespace Tests
             Assert.Contains("saved lowdetail = 1", output);
             Assert.Contains("AR playing", output);
             Assert.Contains("achievement stored NEW_ACHIEVEMENT_1_0", output);
+            Assert.Contains("achievement stored NEW_ACHIEVEMENT_1_5", output);
             Assert.Contains("saved ScreenResolution = 3", output);
             Assert.Contains("saved SetVolume = 2", output);
             Assert.Contains("resolution 1024x768, orientation LandscapeLeft, sound paused", output);
@@ -63,6 +64,7 @@ namespace Tests
                 Assert.Equal(1, Count(output, $"saved {key} = 1"));
             }
             Assert.Equal(1, Count(output, "achievement stored NEW_ACHIEVEMENT_1_0"));
+            Assert.Contains("opened: ComingSoon", output);
             Assert.Contains("saved CharactersUnlocked = 31", output);
             Assert.DoesNotContain("CharactersUnlocked = 32", output);
         }

@@ -19,8 +19,7 @@ namespace Tests
             Assert.Contains("opened: mainlandscapecanvas(Clone)", output);
 
             output = player.Run("click MainMenuButtonScript.audioBtn", "click MainMenuButtonScript.audioBtn", "click MainMenuButtonScript.TrophyRoom", "quit");
-            Assert.Contains("saved mute = 0", output);
-            Assert.Contains("saved mute = 1", output);
+            Assert.Matches("saved mute = 1[\\s\\S]*saved mute = 0", output);
             Assert.Contains("scene: Trophy Room", output);
         }
 
@@ -28,9 +27,10 @@ namespace Tests
         public void J2_LanguageButtonCyclesTheLanguageAndRelabelsTheMenu()
         {
             var player = new PlayerRun();
-            string output = player.Run("click MainMenuButtonScript.LanguageButton", "quit");
+            string output = player.Run("click MainMenuButtonScript.LanguageButton", "click MainMenuButtonScript.OptionsButton", "quit");
             Assert.Contains("saved English = 1", output);
             Assert.Contains("text mainlandscapecanvas/TapToPlay: Clic para Jugar", output);
+            Assert.Contains("text optionscanvas(Clone)/Options: Opciones", output);
 
             player.SaveInts(new { English = 9, FirstTimer = 1, FirstTimer2 = 1 });
             output = player.Run("click MainMenuButtonScript.LanguageButton", "quit");
