@@ -18,13 +18,7 @@ namespace Player
                 }
                 Click(new[] { "TSUIButtons.Level" + a[0] });
             }, 2f));
-            Add("pause", "press the pause button of the running level", a => Report(() =>
-            {
-                Object.Instantiate(Resources.Load<GameObject>("pausecanvas"));
-                EndLevelScript.pauseBool = true;
-                Time.timeScale = 0f;
-                AudioListener.pause = true;
-            }));
+            Add("pause", "press the pause button of the running level", a => Report(() => Click(new[] { "EndLevelScript.PauseButton" })));
             Add("trophies", "the trophies the trophy room shows lit", a =>
                 output.WriteLine("lit: " + string.Join(" ", EngineHost.SceneObjects().Where(g => g.GetComponent<Image>() != null && g.GetComponent<Image>().sprite != null && g.GetComponent<Image>().sprite.name == "lit").Select(g => g.name))));
             Add("looks", "the customized looks the screen shows: the sprite or texture each Assign class set", a =>

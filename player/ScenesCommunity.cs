@@ -218,6 +218,7 @@ namespace Player
             player.transform.position = new Vector3(0f, 0.5f, 0f);
 
             GameObject canvas = Obj("LevelCanvas");
+            canvas.AddComponent<EndLevelScript>();
             GameObject attempts = Obj("Attempts", canvas);
             TriesCounter tries = attempts.AddComponent<TriesCounter>();
             attempts.AddComponent<Text>();

@@ -65,6 +65,7 @@ namespace Player
 
             GameObject canvas = Obj("MainCanvas");
             canvas.tag = "MainCanvas";
+            canvas.AddComponent<EndLevelScript>();
             Label<TriesCounter>(canvas, "Tries");
             GameObject wave = null;
             if (IsEndless(n))
@@ -145,7 +146,7 @@ namespace Player
             canvas.AddComponent<AssignSceneAnim>().thisRenderer = canvas.AddComponent<Animation>();
             GameObject music = Obj("Music");
             music.AddComponent<MusicOff>();
-            music.AddComponent<PracticeMusic>();
+            music.AddComponent<PracticeMusic>().thisAudioSource = music.GetComponent<AudioSource>();
             dash.MUSICgameObject = music;
             dash.PRACTICEgameObject = Obj("Practice");
             dash.PRACTICEgameObject.SetActive(false);
