@@ -137,6 +137,7 @@ namespace Player
             profile.twitterInputField = twitter.mainInputField;
             profile.instagramInputField = instagram.mainInputField;
             profile.youtubeLinkTypeDropdown = Obj("YouTubeLinkType", social).AddComponent<Dropdown>();
+            profile.youtubeLinkTypeDropdown.AddOptions(new List<string> { "user", "channel" });
             profile.youtubeLinkTypeDropdown.onValueChanged.AddListener(youtube.SetLinkType);
 
             foreach (GameObject hidden in new[] { panel, profile.RegisterLoginScreen, check.TermsOfUse, profile.LogoutScreen, profile.SetupScreen,

@@ -22,15 +22,6 @@ namespace Player
         }
     }
 
-    // The downloaded level starts when PlayerLevel has loaded, as its runner does; nothing in the game's code starts its first run.
-    public class PlayOnLoad : MonoBehaviour
-    {
-        private void Start()
-        {
-            GetComponent<DownloadedLevel>().StartPlaying();
-        }
-    }
-
     public static class CommunityScreens
     {
         private static T UI<T>(string name, GameObject parent) where T : Component
@@ -270,7 +261,6 @@ namespace Player
             Set(level, "downloadedLevelProgressBar", progress);
             Set(level, "fadeInCollider", fadeInCollider);
             Set(level, "attemptsCounter", tries);
-            levelObject.AddComponent<PlayOnLoad>();
         }
     }
 }

@@ -348,9 +348,13 @@ public class LevelManager : ManagerBehaviour<LevelManager>
         return activeDownloadedLevel;
     }
 
+    /// <summary>
+    /// The level registers itself once it is built, and its first run starts then.
+    /// </summary>
     public void SetActiveDownloadedLevel(DownloadedLevel level)
     {
         activeDownloadedLevel = level;
+        level.StartPlaying();
     }
 
     /// <summary>

@@ -113,18 +113,18 @@ public class MiniProfile : MonoBehaviour {
 		ghostLevelsCompletedText.text   = accountInfo.GetFieldValue("GhostLevelsCompleted");
 
 		//enable and link social media buttons if available
-		twitchLink = ManagerBehaviour<ServerManager>.Instance.GetAccountInfoAtFieldValue("TwitchLink");
+		twitchLink = accountInfo.GetFieldValue("TwitchLink");
 		// A button is disabled when its link is null or empty, so the matching Go handler is only
 		// reachable with a link set.
 		twitchButton.interactable = !string.IsNullOrEmpty(twitchLink);
 
-		twitterLink = ManagerBehaviour<ServerManager>.Instance.GetAccountInfoAtFieldValue("TwitterLink");
+		twitterLink = accountInfo.GetFieldValue("TwitterLink");
 		twitterButton.interactable = !string.IsNullOrEmpty(twitterLink);
 
-		youtubeLink = ManagerBehaviour<ServerManager>.Instance.GetAccountInfoAtFieldValue("YouTubeLink");
+		youtubeLink = accountInfo.GetFieldValue("YouTubeLink");
 		youtubeButton.interactable = !string.IsNullOrEmpty(youtubeLink);
 
-		instagramLink = ManagerBehaviour<ServerManager>.Instance.GetAccountInfoAtFieldValue("InstagramLink");
+		instagramLink = accountInfo.GetFieldValue("InstagramLink");
 		instagramButton.interactable = !string.IsNullOrEmpty(instagramLink);
 
 		//assign sprites and outline colors

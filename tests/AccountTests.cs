@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using LevelHub;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
@@ -88,6 +89,7 @@ namespace Tests
             Assert.Contains("saved AccountState = 0", output);
             Assert.Contains("deleted CurrentAccountID", output);
             Assert.Contains("deleted CurrentAccountUsername", output);
+            Assert.Equal("Invalid activation link", new HttpClient().GetStringAsync(hub.Url + "/verify.php?id=1&hash=nothashatall").Result);
         }
 
         [Fact]
@@ -97,11 +99,12 @@ namespace Tests
             PlayerRun first = hub.Player();
             first.SaveInts(new { Unlock8 = 1, Level1Percentage = 100 });
             string output = first.Run(With(LevelHubRun.NewAccount("alice", "secret123", "alice@example.com"),
-                "click CheckRegister.SetupSocialMedias", "type TwitterInput alice_runs", "click CheckRegister.BackFromSocialMediasPage",
-                "click PlayerProfile.SaveAccountInfo", "quit"));
+                "click CheckRegister.SetupSocialMedias", "type TwitterInput alice_runs", "drop YouTubeLinkType 2", "type YouTubeInput AlicePlays",
+                "click CheckRegister.BackFromSocialMediasPage", "click PlayerProfile.SaveAccountInfo", "quit"));
             Assert.Contains("ProfileScreen/SecretKeys: 1", output);
             Assert.Contains("ProfileScreen/EXP: 2", output);
             Assert.Contains("saved UserTwitter = https://www.twitter.com/alice_runs", output);
+            Assert.Contains("saved UserYoutube = https://www.youtube.com/channel/AlicePlays", output);
             Assert.DoesNotContain("engine error", output);
 
             output = hub.Player().Run(With(LevelHubRun.LogIn("alice", "secret123"), "click MainMenuButtonScript.rateButton",
@@ -117,15 +120,17 @@ namespace Tests
         public void J17_SearchUsersByNameOrIdAndOpenAMiniProfileWithTheirLevels()
         {
             using var hub = new LevelHubRun();
-            hub.Player().Run(With(LevelHubRun.NewAccount("alice", "secret123", "alice@example.com"), "quit"));
+            hub.Player().Run(With(LevelHubRun.NewAccount("alice", "secret123", "alice@example.com"), "click CheckRegister.SetupSocialMedias",
+                "type TwitterInput alice_runs", "click CheckRegister.BackFromSocialMediasPage", "click PlayerProfile.SaveAccountInfo", "quit"));
             hub.Player().Run(With(LevelHubRun.NewAccount("alfred", "secret456", "alfred@example.com"), "quit"));
             string output = hub.Player().Run("click MainMenuButtonScript.CustomizeAll", "click CustomizeMainMenu.LevelEditor", "click UIMainMenu.SearchButton",
-                "type SearchInput al", "click SearchMainMenu.SearchAccounts", "openuser alice", "click MiniProfile.GetUserLevels",
+                "type SearchInput al", "click SearchMainMenu.SearchAccounts", "openuser alice", "click MiniProfile.GoToTwitterPage", "click MiniProfile.GetUserLevels",
                 "click SearchMainMenu.BackToSearchMenu", "type SearchInput 2", "click SearchMainMenu.SearchAccounts", "quit");
             Assert.Contains("UserResult(Clone)/Username: alfred", output);
             Assert.Contains("MiniProfile/ProfileContents/Username: alice", output);
             Assert.Contains("MiniProfile/ProfileContents/ID: ID: 1", output);
             Assert.Contains("MiniProfile/UserLevels/Page: 1 / 1", output);
+            Assert.Contains("open URL https://www.twitter.com/alice_runs", output);
             string byId = output.Substring(output.LastIndexOf("closed: SearchMenu"));
             Assert.Contains("Username: alfred", byId);
             Assert.DoesNotContain("Username: alice", byId);

@@ -144,6 +144,7 @@ namespace Tests
             Assert.Contains("saved LovedServerLevels", output);
             Assert.Contains("scene: PlayerLevel", output);
             Assert.Contains("text LevelCanvas/Attempts: Attempts: 2", output);
+            Assert.Contains("text LevelCanvas/Progress/Percent: 14%", output.Remove(output.IndexOf("Attempts: 2")));
             Assert.Contains("opened: DownloadedLevelCompleteCanvas(Clone)", output);
             Assert.Contains("LevelCompleteScreen/Creator: By - alice", output);
             Assert.Contains("Level = 6\nSecretKeysUnlocked = 1\nSecretDemonKeysUnlocked = 1\nTrophiesObtained = 1\n", output);

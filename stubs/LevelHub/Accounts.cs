@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace LevelHub
 {
@@ -20,6 +21,12 @@ namespace LevelHub
 
         private readonly List<Dictionary<string, string>> accounts = new List<Dictionary<string, string>>();
         private readonly object sync = new object();
+        private readonly MailServer mail;
+
+        public Accounts(MailServer mail)
+        {
+            this.mail = mail;
+        }
 
         // Fields: every field but ID. Reply: 0 registered, 2 bad e-mail, other text an error.
         public string Register(Dictionary<string, string> form)
@@ -133,7 +140,7 @@ namespace LevelHub
             }
         }
 
-        // The activation link: id (the hash is made by the client and never stored, so only the id counts).
+        // The activation link: id and hash. The hash is made by the client and never stored, so only a link that was mailed to the account counts.
         public string Verify(Dictionary<string, string> form)
         {
             lock (sync)
@@ -142,6 +149,11 @@ namespace LevelHub
                 if (account == null)
                 {
                     return "No account with ID " + form.Field("id");
+                }
+                if (!mail.Bodies(account["Email"]).Any(body => Regex.Matches(body, @"verify\.php\?id=(\d+)&hash=(\w+)")
+                    .Any(link => link.Groups[1].Value == account["ID"] && link.Groups[2].Value == form.Field("hash"))))
+                {
+                    return "Invalid activation link";
                 }
                 account["IsActivated"] = "1";
                 return "Account activated";

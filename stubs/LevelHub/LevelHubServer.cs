@@ -23,10 +23,10 @@ namespace LevelHub
             builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
             int smtpPort = builder.Configuration.GetValue("smtp-port", 2525);
             string certFile = builder.Configuration["cert-file"] ?? Path.Combine(Path.GetTempPath(), "levelhub-smtp.pem");
-            Accounts accounts = new Accounts();
+            MailServer mail = new MailServer(smtpPort, certFile);
+            Accounts accounts = new Accounts(mail);
             Levels levels = new Levels(accounts);
             Songs songs = new Songs();
-            MailServer mail = new MailServer(smtpPort, certFile);
             builder.Services.AddSingleton(accounts);
             builder.Services.AddSingleton(levels);
             builder.Services.AddSingleton(songs);

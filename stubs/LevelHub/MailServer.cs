@@ -59,12 +59,16 @@ namespace LevelHub
         // The body of the last mail sent to the address, transfer encoding undone; null when there is none.
         public string LastBody(string to)
         {
-            Mail mail;
+            return Bodies(to).LastOrDefault();
+        }
+
+        // The bodies of every mail sent to the address, oldest first, transfer encoding undone.
+        public List<string> Bodies(string to)
+        {
             lock (mails)
             {
-                mail = mails.LastOrDefault(m => m.To.Any(t => string.Equals(t, to.Trim(), StringComparison.OrdinalIgnoreCase)));
+                return mails.Where(m => m.To.Any(t => string.Equals(t, to.Trim(), StringComparison.OrdinalIgnoreCase))).Select(m => Body(m.Data).TrimEnd()).ToList();
             }
-            return mail == null ? null : Body(mail.Data).TrimEnd();
         }
 
         private static X509Certificate2 MakeCertificate()
