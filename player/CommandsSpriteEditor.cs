@@ -32,7 +32,6 @@ namespace Player
         {
             ColorPicker picker = EngineHost.SceneObjects().Select(g => g.GetComponent<ColorPicker>()).Last(p => p != null);
             picker.color = ParseColor(hex);
-            Drawer().SetColor(picker.color);
         }
 
         private static Color ParseColor(string hex)

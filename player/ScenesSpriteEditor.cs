@@ -67,6 +67,7 @@ namespace Player
             Set(drawer, "minFOV", 10f);
             Set(drawer, "maxFOV", 40f);
             Set(drawer, "colorPicker", picker);
+            picker.OnChange.AddListener(drawer.SetColor);
             Set(drawer, "colorSlots", slots);
             return root;
         }

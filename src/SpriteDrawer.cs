@@ -299,7 +299,8 @@ public class SpriteDrawer : MonoBehaviour
 
     /// <summary>
     /// Ignored while erasing, so a change in the picker doesn't replace the eraser's white. The
-    /// colour is also written to the selected slot so the palette shows the edit.
+    /// colour is also written to the selected slot so the palette shows the edit, and saved under
+    /// that slot's key for the next session.
     /// </summary>
     public void SetColor(Color c)
     {
@@ -309,6 +310,7 @@ public class SpriteDrawer : MonoBehaviour
             if(currentColorSlot != null)
             {
                 currentColorSlot.color = colorToUse;
+                PlayerPrefs.SetString(string.Format("SpriteEdColor{0}", colorSlots.IndexOf(currentColorSlot)), ConversionUtility.NewSerializeToString(colorToUse));
             }
         }
     }

@@ -32,12 +32,14 @@ public class WaitingInRoom : MonoBehaviour
     private bool playOnce = false;
 
     /// <summary>
-    /// Clears PhotonJoin.isSet before loading build index 1, so the flag does not carry into that
-    /// scene.
+    /// Leaves the room and clears PhotonJoin.isSet and Multiplayer.isMultiplayer before loading
+    /// build index 1, so neither flag carries into that scene.
     /// </summary>
     public void LeaveRoom()
     {
         PhotonJoin.isSet = false;
+        Multiplayer.isMultiplayer = false;
+        PhotonNetwork.LeaveRoom();
         SceneManager.LoadScene(1);
     }
 

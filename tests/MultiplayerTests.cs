@@ -10,16 +10,19 @@ namespace Tests
         [Fact]
         public void J28_JoinRaceWithHitsFinishAndLeave()
         {
-            string output = new PlayerRun().Run(Join[0], Join[1], Join[2], "run 26", "key Space 10", "players", "run 70", "click WaitingInRoom.LeaveRoom", "quit");
+            string output = new PlayerRun().Run(Join[0], Join[1], Join[2], "run 26", "key Space 10", "players", "run 70", "click WaitingInRoom.LeaveRoom",
+                Join[0], Join[1], "click WaitingInRoom.LeaveRoom", "level 4", "quit");
+            int left = output.IndexOf("scene: NewMainMenu", output.IndexOf("Deaths"));
             Assert.Contains("Lobby Joined", output);
             Assert.Contains("scene: MultiplayerWaitingRoom", output);
             Assert.Contains("scene: Level1", output);
             Assert.Contains("opened: DashMultiPlayer(Clone)", output);
-            Assert.DoesNotMatch(new Regex(@"(?m)^opened: (Player|MainCanvas)$"), output);
+            Assert.DoesNotMatch(new Regex(@"(?m)^opened: (Player|MainCanvas)$"), output.Remove(left));
             string score = Regex.Match(output, @"player #01 '' master: score ([1-9]\d*)").Groups[1].Value;
             Assert.Contains("opened: levelcompletemultiplayercanvas(Clone)", output);
             Assert.Contains("FirstPlace: \n\n Deaths: " + score + "\n", output);
             Assert.EndsWith("scene: NewMainMenu", output.Substring(0, output.IndexOf("opened: mainlandscapecanvas", output.IndexOf("Deaths"))).TrimEnd());
+            Assert.Matches(new Regex(@"scene: MultiplayerWaitingRoom\n(?s:(?!DashMultiPlayer).)*opened: Player\n"), output.Substring(left));
             Assert.DoesNotContain("error", output);
         }
 

@@ -83,6 +83,22 @@ public static class PhotonNetwork
         return true;
     }
 
+    public static bool LeaveRoom()
+    {
+        PhotonHandler client = PhotonHandler.Get();
+        if (!client.inRoom)
+        {
+            return false;
+        }
+        client.pending.Enqueue(() =>
+        {
+            client.inRoom = false;
+            client.others.Clear();
+            SendMonoMessage("OnLeftRoom");
+        });
+        return true;
+    }
+
     public static void LoadLevel(int levelNumber)
     {
         SceneManager.LoadScene(levelNumber);

@@ -373,7 +373,7 @@ namespace UnityEngine
                 {
                     if (pair.Key is Component c && !(c is Transform))
                     {
-                        CopyFields(c, (Component)pair.Value, map);
+                        CopyFields(c, (Component)pair.Value, map, source.scene == null);
                     }
                 }
                 clone.m_Name = source.m_Name + "(Clone)";
@@ -464,8 +464,10 @@ namespace UnityEngine
 
         // Every field is copied; references to the original's own parts point at the clone's parts. Arrays, lists
         // and [Serializable] classes are copied too; values the engine would not serialize (dictionaries, events,
-        // delegates, other objects) keep what the clone's constructor gave them.
-        private static void CopyFields(object from, object to, Dictionary<object, object> map)
+        // delegates, other objects) keep what the clone's constructor gave them. A prefab's events (the host built
+        // them, so they stand for the calls set in the editor) keep their calls to the prefab's own parts, which then
+        // call the clone's parts.
+        private static void CopyFields(object from, object to, Dictionary<object, object> map, bool prefab)
         {
             for (Type t = from.GetType(); t != null && !IsCoreType(t) && t != typeof(object); t = t.BaseType)
             {
@@ -476,9 +478,19 @@ namespace UnityEngine
                     {
                         f.SetValue(to, Remap(value, map));
                     }
-                    else if (IsEvent(value.GetType()) && f.GetValue(to) == null)
+                    else if (IsEvent(value.GetType()))
                     {
-                        f.SetValue(to, Activator.CreateInstance(value.GetType(), true));
+                        if (f.GetValue(to) == null)
+                        {
+                            f.SetValue(to, Activator.CreateInstance(value.GetType(), true));
+                        }
+                        foreach (Delegate call in ((Events.UnityEventBase)value).Calls)
+                        {
+                            if (prefab && call.Target != null && map.TryGetValue(call.Target, out object target))
+                            {
+                                ((Events.UnityEventBase)f.GetValue(to)).Calls.Add(Delegate.CreateDelegate(call.GetType(), target, call.Method));
+                            }
+                        }
                     }
                 }
             }

@@ -10,12 +10,16 @@ namespace UnityEngine.Events
     public abstract class UnityEventBase
     {
         public abstract void RemoveAllListeners();
+
+        internal abstract System.Collections.IList Calls { get; }
     }
 
     [Serializable]
     public class UnityEvent : UnityEventBase
     {
         private readonly List<UnityAction> listeners = new List<UnityAction>();
+
+        internal override System.Collections.IList Calls { get { return listeners; } }
 
         public void AddListener(UnityAction call)
         {
@@ -45,6 +49,8 @@ namespace UnityEngine.Events
     public class UnityEvent<T0> : UnityEventBase
     {
         private readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
+
+        internal override System.Collections.IList Calls { get { return listeners; } }
 
         public void AddListener(UnityAction<T0> call)
         {
