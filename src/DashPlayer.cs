@@ -1500,6 +1500,12 @@ public class DashPlayer : MonoBehaviour
                 flyok = false;
                 jumpok = false;
                 flapok = false;
+
+                // An editor playtest ends here as reaching the goal, which verifies the level.
+                if (SceneManager.GetSceneByName("Level Editor").isLoaded)
+                {
+                    LevelManager.Instance.GetUIController().GetComponent<UIEditorMode>().StopPlaytesting(true);
+                }
             }
         }
     }

@@ -22,9 +22,6 @@ public class LevelManager : ManagerBehaviour<LevelManager>
     public delegate void EditorUpdateAction();
     public static event EditorUpdateAction OnEditorUpdate;
 
-    public delegate void PlayUpdateAction();
-    public static event PlayUpdateAction OnPlayUpdate;
-
     public delegate void LayerChangedAction(int layer, bool viewingAllLayers);
     public static event LayerChangedAction OnLayerChanged;
 
@@ -81,7 +78,6 @@ public class LevelManager : ManagerBehaviour<LevelManager>
     private ServerManager.ServerLevelEntry activeOtherDownloadedLevelData;
     private bool playingOtherUserLevel;
     private string downloadedLevelCreatorName;
-    private bool downloadedLevelFeatured;
     private AudioClip downloadedLevelMusic;
 
     #region Level Editor
@@ -244,9 +240,11 @@ public class LevelManager : ManagerBehaviour<LevelManager>
         OnEditorUpdate?.Invoke();
     }
 
+    /// <summary>
+    /// Called every frame of a run; nothing in the game listens for it.
+    /// </summary>
     public void ProcessPlayUpdate()
     {
-        OnPlayUpdate?.Invoke();
     }
 
     public void ProcessLayerChange(int layer, bool viewingAllLayers)
@@ -400,9 +398,11 @@ public class LevelManager : ManagerBehaviour<LevelManager>
         downloadedLevelCreatorName = name;
     }
 
+    /// <summary>
+    /// LevelProfile reports the featured mark here; nothing in the game reads it back.
+    /// </summary>
     public void SetDownloadedLevelFeaturedFlag(bool value)
     {
-        downloadedLevelFeatured = value;
     }
 
     /// <summary>

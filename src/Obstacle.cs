@@ -35,8 +35,6 @@ public class Obstacle : MonoBehaviour
     private List<int> groups = new List<int>();
 
     private Obstacle originalPrefab;
-    private Point2 originalCell;
-    private Vector3 originalPosition;
     /// <summary>
     /// Taken before a playtest so the obstacle can be put back after triggers have moved it.
     /// </summary>
@@ -68,12 +66,6 @@ public class Obstacle : MonoBehaviour
 
 
     // MonoBehaviours
-
-    private void Awake()
-    {
-        // Each copy gets its own list, so group changes never reach the prefab or other copies.
-        groups = new List<int>();
-    }
 
     /// <summary>
     /// Runs the movement and rotation started by triggers. Both use scaled time, so a paused
@@ -189,14 +181,15 @@ public class Obstacle : MonoBehaviour
         originalPrefab = prefab;
     }
 
+    /// <summary>
+    /// CustomLevel reports where it placed the obstacle; nothing in the game reads it back.
+    /// </summary>
     public void SetOriginalCell(Point2 cell)
     {
-        originalCell = cell;
     }
 
     public void SetOriginalPosition(Vector3 position)
     {
-        originalPosition = position;
     }
 
     public bool GetSelectionFlag()
@@ -478,7 +471,6 @@ public class Obstacle : MonoBehaviour
         transform.position = data.GetPosition();
         transform.localScale = data.GetScale();
         transform.rotation = data.GetRotation();
-        SetOriginalPosition(transform.position);
         SetColor(data.GetColor());
         SetLayer(data.GetLayer());
         SetGroups(new List<int>(data.GetGroups()));

@@ -997,8 +997,8 @@ public class UIPreEditor : MonoBehaviour
         customLevel.SetLevelDescription(this.descriptionField.text);
         customLevel.SetRating(this.rating);
         int lvlID = customLevel.GetLocalID();
-        // LevelsCreated moves to this level's ID only in creation mode.
-        if (this.isCreatingLevel)
+        // LevelsCreated moves to this level's ID in creation mode, and for a copy whose ID is above it.
+        if (this.isCreatingLevel || lvlID > PlayerPrefs.GetInt("LevelsCreated"))
         {
             PlayerPrefs.SetInt("LevelsCreated", lvlID);
         }

@@ -10,8 +10,7 @@ namespace Tests
     {
         private static readonly string[] ToEditorMenu = { "click MainMenuButtonScript.CustomizeAll", "click CustomizeMainMenu.LevelEditor" };
 
-        private static readonly string[] Verify = { "click UIPreEditor.DisplayLevelVerificationPrompt", "click UIDialogBox.ConfirmChoice", "run 6",
-            "click UIEditorMode.StopPlaytesting True" };
+        private static readonly string[] Verify = { "click UIPreEditor.DisplayLevelVerificationPrompt", "click UIDialogBox.ConfirmChoice", "run 9" };
 
         // A new level with a spike overhead (a run passes under it, a jump hits it) and music lines tapped at 0, 3, 5 and 7 s.
         private static readonly string[] NewLevel = ToEditorMenu.Concat(new[] { "click UIMainMenu.CreateLevel", "click UIMainMenu.AcceptDisclaimer",

@@ -57,6 +57,7 @@ namespace Tests
                     "click UIPreEditor.CreateNewLevel", "click UIPreEditor.DisplaySaveMenu", "type NameField", "click UIPreEditor.SaveLevel" });
             Assert.Contains("obstacle SmallSpike at (3.20, 0.40)", output);
             Assert.Contains("saved LevelData2 = ", output);
+            Assert.Contains("saved LevelsCreated = 2", output);
             Assert.Contains("SavedLevel(Clone)/Name: Copy", output);
             Assert.Contains("text DialogBox/Message: Do you really want to delete this level?", output);
             Assert.Contains("deleted LevelData1", output);
@@ -113,8 +114,10 @@ namespace Tests
             Assert.Matches(@"player at \(2\.\d\d, 0\.\d\d\)\s+(.*\n)*opened: EditorCanvas(.*\n)*player at \(0\.00, 0\.50\)", output);
             Assert.Equal(Obstacles(output, 1), Obstacles(output, 2));
 
-            output = Run(level, new[] { "click UIEditorMode.PausePlaytest", "runner", "run 2", "runner", "click UIEditorMode.StopPlaytesting False", "runner" });
+            output = Run(level, new[] { "click UIEditorMode.PausePlaytest", "runner", "run 2", "runner", "click UIEditorMode.StartPlaytesting", "runner",
+                "click UIEditorMode.StopPlaytesting False", "runner" });
             Assert.Matches(@"player at \((2\.\d\d, 0\.\d\d)\)\nplayer at \(\1\)\n(.*\n)*opened: EditorCanvas(.*\n)*player at \(0\.00, 0\.50\)", output);
+            Assert.Matches(@"player at \(2\.\d\d, 0\.\d\d\)\n(.*\n)?player at \([3-7]\.\d\d, 0\.\d\d\)", output);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Tests
 
         private static readonly string[] MoveTrigger =
         {
-            "click UIPreEditor.CreateNewLevel", "click UIMusicSelection.StartGeneratingMusicLines", "click LevelController.SaveMusicLines", "click UIDialogBox.AcknowledgeMessage",
+            "click UIPreEditor.CreateNewLevel", "click UIMusicSelection.StartGeneratingMusicLines", "run 1", "tap", "click LevelController.SaveMusicLines", "click UIDialogBox.AcknowledgeMessage",
             "category Blocks", "choose 1", "place 7.7 3.3", "category Triggers", "choose 1", "place 4.1 0.3", "press EditModeButton", "select 7.7 3.3",
             "click UIObstacleEditor.ToggleGroupMenuAppearance True", "type GroupNumber 2", "click UIObstacleEditor.AddGroup", "select 4.1 0.3",
             "click UIEditorMode.EditTrigger", "type moveYField 2", "type moveDurationField 1", "type moveGroupField 2", "click UITrigger.SaveTrigger",
@@ -133,7 +133,7 @@ namespace Tests
         public void ATriggerFiresOnceAtItsTimeInEachPlaytest()
         {
             string output = new PlayerRun().Run(NewLevel.Concat(MoveTrigger).Concat(new[] { "playtest 4", "click UIEditorMode.StopPlaytesting False", "triggers", "playtest 4", "quit" }).ToArray());
-            Assert.Equal(new[] { "3.34", "3.31" }, Regex.Matches(output, @"Move trigger \(group 2\) fired at .* s, player x (.*)").Select(m => m.Groups[1].Value.Trim()));
+            Assert.Equal(new[] { "3.34", "3.32" }, Regex.Matches(output, @"Move trigger \(group 2\) fired at .* s, player x (.*)").Select(m => m.Groups[1].Value.Trim()));
             Assert.Contains("Block at (7.60, 3.20) groups [2]", output);
         }
 

@@ -394,7 +394,7 @@ namespace UnityEngine
                 }
                 else if (hasPose)
                 {
-                    t.m_LocalPosition = position;
+                    t.localPosition = position;
                     t.rotation = rotation;
                 }
                 else if (source.transform.parent != null)

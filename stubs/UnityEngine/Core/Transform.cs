@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: Transform and RectTransform, the position, rotation, scale and hierarchy of a GameObject (plain working replacement, not the engine).
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -18,7 +19,13 @@ namespace UnityEngine
         public Vector3 localPosition
         {
             get { return m_LocalPosition; }
-            set { m_LocalPosition = value; }
+            set
+            {
+                if (IsValid(value, "localPosition"))
+                {
+                    m_LocalPosition = value;
+                }
+            }
         }
 
         public Vector3 localScale
@@ -30,7 +37,25 @@ namespace UnityEngine
         public Vector3 position
         {
             get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
-            set { m_LocalPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
+            set
+            {
+                if (IsValid(value, "position"))
+                {
+                    m_LocalPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value);
+                }
+            }
+        }
+
+        // The engine refuses a position that is not finite: it logs an error and keeps the old one.
+        private bool IsValid(Vector3 value, string property)
+        {
+            if (float.IsFinite(value.x) && float.IsFinite(value.y) && float.IsFinite(value.z))
+            {
+                return true;
+            }
+            Debug.LogError(string.Format(CultureInfo.InvariantCulture, "transform.{0} assign attempt for '{1}' is not valid. Input {0} is {{ {2:F6}, {3:F6}, {4:F6} }}.",
+                property, gameObject.name, value.x, value.y, value.z));
+            return false;
         }
 
         public Quaternion rotation
