@@ -240,7 +240,7 @@ namespace Player
 
             GameObject levelObject = Obj("DownloadedLevel");
             AudioSource music = levelObject.AddComponent<AudioSource>();
-            levelObject.AddComponent<PracticeMusic>();
+            levelObject.AddComponent<PracticeMusic>().thisAudioSource = music;
             MusicScene.Organizers(levelObject.AddComponent<ScriptableObjectController>());
             DownloadedLevel level = levelObject.AddComponent<DownloadedLevel>();
             Set(level, "audioSource", music);

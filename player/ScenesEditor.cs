@@ -411,7 +411,7 @@ namespace Player
             dash.powerUpGO2 = UI<AssignPowerUpColor>("PowerUp2", player);
             GameObject music = Scenes.Obj("Music");
             music.AddComponent<MusicOff>();
-            music.AddComponent<PracticeMusic>();
+            music.AddComponent<PracticeMusic>().thisAudioSource = music.GetComponent<AudioSource>();
             dash.MUSICgameObject = music;
             GameObject audio = Scenes.Obj("PLAY AUDIO");
             audio.AddComponent<PlayAudioDash>();
