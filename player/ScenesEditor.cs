@@ -102,6 +102,8 @@ namespace Player
             grid.AddComponent<RectGrid>().Spacing = new Vector3(CustomLevel.GridSize.x, CustomLevel.GridSize.y, 1f);
             grid.AddComponent<Parallelepiped>();
             grid.AddComponent<BoxCollider2D>().isTrigger = true;
+            // The grid's collider takes the editor's clicks and stays on in a playtest: it is off the runner's collision layers.
+            grid.layer = LayerMask.NameToLayer("Ignore Raycast");
             GameObject border = Scenes.Obj("Border", grid);
             border.AddComponent<RectGrid>();
             border.AddComponent<Parallelepiped>();

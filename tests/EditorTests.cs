@@ -111,13 +111,13 @@ namespace Tests
             Assert.Contains("player at (0.00, 0.50)", output);
             Assert.Contains("closed: EditorCanvas", output);
             Assert.Contains("opened: EditorCanvas", output);
-            Assert.Matches(@"player at \(2\.\d\d, 0\.\d\d\)\s+(.*\n)*opened: EditorCanvas(.*\n)*player at \(0\.00, 0\.50\)", output);
+            Assert.Matches(@"player at \(4\.\d\d, 0\.50\)\s+(.*\n)*opened: EditorCanvas(.*\n)*player at \(0\.00, 0\.50\)", output);
             Assert.Equal(Obstacles(output, 1), Obstacles(output, 2));
 
             output = Run(level, new[] { "click UIEditorMode.PausePlaytest", "runner", "run 2", "runner", "click UIEditorMode.StartPlaytesting", "runner",
                 "click UIEditorMode.StopPlaytesting False", "runner" });
-            Assert.Matches(@"player at \((2\.\d\d, 0\.\d\d)\)\nplayer at \(\1\)\n(.*\n)*opened: EditorCanvas(.*\n)*player at \(0\.00, 0\.50\)", output);
-            Assert.Matches(@"player at \(2\.\d\d, 0\.\d\d\)\n(.*\n)?player at \([3-7]\.\d\d, 0\.\d\d\)", output);
+            Assert.Matches(@"player at \((4\.\d\d, 0\.50)\)\nplayer at \(\1\)\n(.*\n)*opened: EditorCanvas(.*\n)*player at \(0\.00, 0\.50\)", output);
+            Assert.Matches(@"player at \(4\.\d\d, 0\.50\)\n(.*\n)?player at \([5-9]\.\d\d, 0\.50\)", output);
         }
     }
 }

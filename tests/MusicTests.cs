@@ -122,18 +122,18 @@ namespace Tests
             Assert.Equal(6, triggers.Length);
             Assert.Equal(triggers.Take(3), triggers.Skip(3));
             Assert.Contains("Move trigger: group 2, distance (0, 2), duration 1,", triggers[0]);
-            Assert.Contains("Move trigger (group 2) fired at 1.30 s", output);
-            Assert.Contains("Rotate trigger (group 3) fired at 1.60 s", output);
-            Assert.Contains("Flash trigger (group 4) fired at 0.98 s", output);
+            Assert.Contains("Move trigger (group 2) fired at 0.77 s", output);
+            Assert.Contains("Rotate trigger (group 3) fired at 0.93 s", output);
+            Assert.Contains("Flash trigger (group 4) fired at 0.62 s", output);
             Assert.Equal(7, Regex.Matches(output, @"Flash trigger \(group 4\) fired").Count);
-            Assert.Contains("Block at (7.60, 5.20) rotation 0 alpha 1.0\nSaw at (8.40, 3.20) rotation 269 alpha 1.0\nBlock at (9.20, 3.20) rotation 0 alpha 0.5", output);
+            Assert.Contains("Block at (7.60, 5.20) rotation 0 alpha 1.0\nSaw at (8.40, 3.20) rotation 267 alpha 1.0\nBlock at (9.20, 3.20) rotation 0 alpha 0.5", output);
         }
 
         [Fact]
         public void ATriggerFiresOnceAtItsTimeInEachPlaytest()
         {
             string output = new PlayerRun().Run(NewLevel.Concat(MoveTrigger).Concat(new[] { "playtest 4", "click UIEditorMode.StopPlaytesting False", "triggers", "playtest 4", "quit" }).ToArray());
-            Assert.Equal(new[] { "3.34", "3.32" }, Regex.Matches(output, @"Move trigger \(group 2\) fired at .* s, player x (.*)").Select(m => m.Groups[1].Value.Trim()));
+            Assert.Equal(new[] { "3.32", "3.37" }, Regex.Matches(output, @"Move trigger \(group 2\) fired at .* s, player x (.*)").Select(m => m.Groups[1].Value.Trim()));
             Assert.Contains("Block at (7.60, 3.20) groups [2]", output);
         }
 
