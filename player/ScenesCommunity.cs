@@ -220,6 +220,8 @@ namespace Player
             progress.slider.gameObject.AddComponent<Animation>();
             progress.slider.gameObject.AddComponent<CanvasGroup>();
             progress.thisObject = progressObject;
+            // PauseDashScript.Unpause looks the level's progress bar up by this tag.
+            progressObject.tag = "MainCanvas";
             progress.txt = UI<Text>("Percent", progressObject);
             Image gradient = UI<Image>("BackgroundGradient", canvas);
             gradient.gameObject.AddComponent<CanvasGroup>();

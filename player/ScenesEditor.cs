@@ -334,22 +334,27 @@ namespace Player
                 GameObject body = Scenes.Obj("Collider", go);
                 body.layer = LayerMask.NameToLayer("Obstacle");
                 body.AddComponent<BoxCollider2D>().size = CustomLevel.GridSize;
+                // Blocks are ground for the runner; it passes through every other piece, and DashPlayer handles what it touches.
+                body.GetComponent<BoxCollider2D>().isTrigger = category != ObstacleCategoryKey.Blocks;
                 if (Hazards.Contains(name))
                 {
                     body.tag = "Respawn";
-                    body.GetComponent<BoxCollider2D>().isTrigger = true;
+                }
+                if (name == "SpeedBoost")
+                {
+                    // The pad puts the runner on the next speed tier, and CustomLevel times the music lines after it at that speed.
+                    body.tag = "SpeedUp1";
+                    Set(go.AddComponent<SpeedInfluencer>(), "speedOption1", 1.5f);
                 }
                 if (category == ObstacleCategoryKey.Triggers)
                 {
                     // A trigger fires when the player enters its collider, so its Trigger sits beside the collider.
-                    body.GetComponent<BoxCollider2D>().isTrigger = true;
                     Set(body.AddComponent<Trigger>(), "type", System.Enum.Parse<Trigger.TriggerType>(name.Replace("Trigger", "")));
                 }
                 if (fixedPart)
                 {
                     // The keys: DashPlayer counts a grab by the tag, the key's script (read by DownloadedLevel) hides it.
                     body.tag = name == "Key" ? "SecretKey" : "DemonSecretKey";
-                    body.GetComponent<BoxCollider2D>().isTrigger = true;
                     body.AddComponent<SpriteRenderer>();
                     body.AddComponent(name == "Key" ? typeof(SecretKeyScript) : typeof(SecretDemonKeyScript));
                 }
@@ -403,7 +408,8 @@ namespace Player
             player.layer = Scenes.PlayerLayer;
             player.AddComponent<BoxCollider2D>();
             player.AddComponent<Rigidbody2D>();
-            player.AddComponent<Controller2D>().collisionMask = 1;
+            // The runner stands on the floor (layer 0) and on the level's Blocks (layer Obstacle).
+            player.AddComponent<Controller2D>().collisionMask = 1 | 1 << LayerMask.NameToLayer("Obstacle");
             player.AddComponent<FadePlayer>();
             player.AddComponent<TrailRenderer>();
             DashPlayer dash = player.AddComponent<DashPlayer>();

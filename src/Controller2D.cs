@@ -84,10 +84,9 @@ public class Controller2D : MonoBehaviour
         {
             Vector2 rayOrigin = (directionX == -1) ? raycastOrigins.bottomLeft : raycastOrigins.bottomRight;
             rayOrigin += Vector2.up * (horizontalRaySpacing * i);
-            RaycastHit2D hit = Physics2D.Raycast(rayOrigin, Vector2.right * directionX, rayLength, collisionMask);
+            RaycastHit2D hit = NearestSolid(Physics2D.RaycastAll(rayOrigin, Vector2.right * directionX, rayLength, collisionMask));
 
-            // Triggers (spikes, pads, pickups, the end) are passed through; DashPlayer handles them.
-            if (hit && !hit.collider.isTrigger)
+            if (hit)
             {
                 // Each hit shortens the rays after it, so the nearest wall wins.
                 velocity.x = (hit.distance - skinWidth) * directionX;
@@ -106,9 +105,9 @@ public class Controller2D : MonoBehaviour
             Vector2 rayOrigin = (directionY == -1) ? raycastOrigins.bottomLeft : raycastOrigins.topLeft;
             // The vertical rays start where the horizontal move has already taken the player.
             rayOrigin += Vector2.right * (verticalRaySpacing * i + velocity.x);
-            RaycastHit2D hit = Physics2D.Raycast(rayOrigin, Vector2.up * directionY, rayLength, collisionMask);
+            RaycastHit2D hit = NearestSolid(Physics2D.RaycastAll(rayOrigin, Vector2.up * directionY, rayLength, collisionMask));
 
-            if (hit && !hit.collider.isTrigger)
+            if (hit)
             {
                 velocity.y = (hit.distance - skinWidth) * directionY;
                 rayLength = hit.distance;
@@ -126,6 +125,22 @@ public class Controller2D : MonoBehaviour
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// Triggers (spikes, pads, pickups, the end) are passed through, and DashPlayer handles them:
+    /// the ray goes on to the first collider behind them.
+    /// </summary>
+    static RaycastHit2D NearestSolid(RaycastHit2D[] hits)
+    {
+        foreach (RaycastHit2D hit in hits)
+        {
+            if (!hit.collider.isTrigger)
+            {
+                return hit;
+            }
+        }
+        return new RaycastHit2D();
     }
 
     /// <summary>

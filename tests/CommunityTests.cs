@@ -170,8 +170,12 @@ namespace Tests
                 new[] { "click UIDialogBox.ConfirmChoice" }));
             string[] made = upload.Split('\n').Where(l => l.StartsWith("obstacle ")).Select(l => Regex.Replace(l, @" cell \(\d+, \d+\)", "")).ToArray();
             PlayerRun bob = hub.Player();
-            string output = bob.Run(With(OpenSpikeRun, new[] { "click LevelProfile.PlayDownloadedLevel", "run 1", "played", "key Space 0.1" }));
+            string output = bob.Run(With(OpenSpikeRun, new[] { "click LevelProfile.PlayDownloadedLevel", "run 1", "played", "key Space 0.1",
+                "runner", "pause", "click PauseDashScript.progressBarBtn", "click PauseDashScript.Unpause", "runner" }));
             Assert.Equal(made, output.Split('\n').Where(l => l.StartsWith("obstacle ")));
+            string[] resumed = Regex.Matches(output, @"player at \((.*)\)").Select(m => m.Groups[1].Value).ToArray();
+            Assert.NotEqual(resumed[0], resumed[1]);
+            Assert.DoesNotContain("error:", output);
             Assert.Contains("LevelProfile/Contents/Description: Jump late", output);
             output = bob.Run(With(OpenSpikeRun));
             Assert.Matches(@"LevelProfile/Contents/Percentage: [1-9]\d?%", output);

@@ -119,5 +119,19 @@ namespace Tests
             Assert.Matches(@"player at \((4\.\d\d, 0\.50)\)\nplayer at \(\1\)\n(.*\n)*opened: EditorCanvas(.*\n)*player at \(0\.00, 0\.50\)", output);
             Assert.Matches(@"player at \(4\.\d\d, 0\.50\)\n(.*\n)?player at \([5-9]\.\d\d, 0\.50\)", output);
         }
+
+        [Fact]
+        public void APlaytestRunnerRunsOverPadsAndCloudsOnTheFloorLandsOnHalfBlocksAndStopsAtAWallOfBlocks()
+        {
+            string output = Run(NewLevel, new[] { "click UIMusicSelection.StartGeneratingMusicLines", "run 1", "tap", "run 1", "tap", "run 1", "tap",
+                "click LevelController.SaveMusicLines", "click UIDialogBox.AcknowledgeMessage",
+                "category PowerUps", "choose 1", "place 6.1 0.1", "category Decorations", "choose 1", "place 6.5 0.1", "place 6.9 0.1", "place 7.3 0.1",
+                "category Blocks", "choose 2", "place 18.1 0.3", "place 18.9 0.3", "place 19.7 0.3", "choose 1", "place 20.1 0.3", "place 20.1 0.7", "place 20.1 1.1",
+                "click UIEditorMode.StartPlaytesting", "run 0.3", "runner", "key Space", "runner", "run 0.3", "runner" });
+            // Past the pad at its speed (1.5 × 5 units/s), never losing the floor under the pieces; then on the half blocks' top, against the wall.
+            Assert.Contains("player at (13.59, 0.50)\n", output);
+            Assert.Matches(@"player at \(19\.30, 1\.10\)\n(.*\n)*player at \(19\.30, 1\.10\)", output);
+            Assert.DoesNotContain("engine error", output);
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: 2D physics (box and circle colliders, overlap and ray queries, and the trigger/collision messages of each fixed step); nothing is pushed or falls (plain working replacement, not the engine).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -125,32 +126,32 @@ namespace UnityEngine
         // The nearest collider on the mask's layers that the ray meets within distance (a ray starting inside one hits it at 0).
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
         {
+            RaycastHit2D[] hits = RaycastAll(origin, direction, distance, layerMask);
+            return hits.Length > 0 ? hits[0] : new RaycastHit2D();
+        }
+
+        // Every collider on the mask's layers that the ray meets within distance, nearest first.
+        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance, int layerMask)
+        {
             Vector2 dir = direction.normalized;
-            RaycastHit2D best = new RaycastHit2D();
-            float bestT = float.PositiveInfinity;
+            List<RaycastHit2D> hits = new List<RaycastHit2D>();
             foreach (Collider2D c in LiveColliders())
             {
-                if (!InMask(c, layerMask))
-                {
-                    continue;
-                }
                 float t;
                 Vector2 normal;
-                if (!RayHits(c, origin, dir, out t, out normal) || t > distance || t >= bestT)
+                if (InMask(c, layerMask) && RayHits(c, origin, dir, out t, out normal) && t <= distance)
                 {
-                    continue;
+                    hits.Add(new RaycastHit2D
+                    {
+                        collider = c,
+                        point = origin + dir * t,
+                        normal = normal,
+                        distance = t,
+                        fraction = float.IsInfinity(distance) ? 0f : t / distance
+                    });
                 }
-                bestT = t;
-                best = new RaycastHit2D
-                {
-                    collider = c,
-                    point = origin + dir * t,
-                    normal = normal,
-                    distance = t,
-                    fraction = float.IsInfinity(distance) ? 0f : t / distance
-                };
             }
-            return best;
+            return hits.OrderBy(hit => hit.distance).ToArray();
         }
 
         private static bool RayHits(Collider2D c, Vector2 o, Vector2 d, out float t, out Vector2 normal)
