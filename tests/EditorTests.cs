@@ -95,11 +95,14 @@ namespace Tests
         [Fact]
         public void APlacementSnapsToTheGridAsLevelGridComputesAndACellTakesOneOfEachObstacle()
         {
-            string output = Run(NewLevel, new[] { "category Blocks", "choose 1", "place 0.05 0.05", "place 1.3 0.7", "place 1.21 0.81", "obstacles" });
+            string output = Run(NewLevel, new[] { "category Blocks", "choose 1", "place 0.05 0.05", "place 1.3 0.7", "place 1.21 0.81",
+                "place 18.1 0.3", "place 18.5 0.3", "obstacles" });
             Assert.Contains("obstacle Block at (0.00, 0.00) cell (0, 19)", output);
             Assert.Contains("obstacle Block at (1.20, 0.80) cell (3, 17)", output);
-            Assert.Equal(2, Regex.Matches(output, "obstacle Block").Count);
-            Assert.DoesNotContain("ObstacleCounter: 5 / 9000", output);
+            // A neighbour of the same piece only touches the cell's edge, so it does not fill the cell.
+            Assert.Contains("obstacle Block at (18.40, 0.40) cell (46, 18)", output);
+            Assert.Equal(4, Regex.Matches(output, "obstacle Block").Count);
+            Assert.DoesNotContain("ObstacleCounter: 7 / 9000", output);
         }
 
         [Fact]

@@ -81,6 +81,7 @@ namespace UnityEngine
     public static class Physics2D
     {
         public const int DefaultRaycastLayers = ~(1 << 2);
+        private const float TouchSlop = 0.001f;
 
         private static readonly Dictionary<Collider2D, Bounds> lastBounds = new Dictionary<Collider2D, Bounds>(ReferenceEqualityComparer.Instance);
         private static Dictionary<Pair, bool> contacts = new Dictionary<Pair, bool>();
@@ -90,13 +91,13 @@ namespace UnityEngine
             return OverlapBoxAll(point, size, angle, DefaultRaycastLayers);
         }
 
-        // Colliders on the mask's layers whose box overlaps the (rotated) box's bounding box.
+        // Colliders on the mask's layers whose box overlaps the (rotated) box's bounding box by more than TouchSlop: a box that only touches an edge, give or take float rounding, is not inside.
         public static Collider2D[] OverlapBoxAll(Vector2 point, Vector2 size, float angle, int layerMask)
         {
             Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
             Vector3 ax = rotation * new Vector3(size.x / 2f, 0f, 0f);
             Vector3 ay = rotation * new Vector3(0f, size.y / 2f, 0f);
-            Vector2 half = new Vector2(Math.Abs(ax.x) + Math.Abs(ay.x), Math.Abs(ax.y) + Math.Abs(ay.y));
+            Vector2 half = new Vector2(Math.Abs(ax.x) + Math.Abs(ay.x) - TouchSlop, Math.Abs(ax.y) + Math.Abs(ay.y) - TouchSlop);
             List<Collider2D> found = new List<Collider2D>();
             foreach (Collider2D c in LiveColliders())
             {
