@@ -17,7 +17,7 @@ public class CharacterNameText : MonoBehaviour {
 
 		charName = PlayerPrefs.GetString ("Character_Name");
 
-		charText.text = "test";
+		charText.text = charName;
 	
 	}
 
