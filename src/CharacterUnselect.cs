@@ -86,6 +86,8 @@ public class CharacterUnselect : MonoBehaviour {
 			SpaceshipImage.SetActive (true);
 			SpaceshipImageOutline.SetActive (true);
 			SpaceshipGameObject.SetActive (true);
+			FlyingCarImage.SetActive (true);
+			FlyingCarImageOutline.SetActive (true);
 			FlyingCarGameObject.SetActive (true);
 			JetpackGameObject.SetActive (false);
 			JetpackImage.SetActive (false);
