@@ -913,7 +913,7 @@ public class CustomLevel : MonoBehaviour
                 AdjustMusicLines(speedInfluencers);
             }
         }
-        hasUnsavedChanges = didRemove;
+        hasUnsavedChanges = hasUnsavedChanges || didRemove;
         return didRemove;
     }
 
@@ -958,7 +958,7 @@ public class CustomLevel : MonoBehaviour
                 AdjustMusicLines(speedInfluencers);
             }
         }
-        hasUnsavedChanges = didRemove;
+        hasUnsavedChanges = hasUnsavedChanges || didRemove;
         return didRemove;
     }
 
@@ -1140,7 +1140,7 @@ public class CustomLevel : MonoBehaviour
                     if (obstacle.transform.position.x > maxX && obstacle.CanBeDeleted() == true)
                     {
                         levelObstacles.RemoveAt(i);
-                        Destroy(obstacle);
+                        Destroy(obstacle.gameObject);
                     }
                 }
             }
@@ -1175,7 +1175,7 @@ public class CustomLevel : MonoBehaviour
                     if (obstacle.transform.position.x > maxX && obstacle.CanBeDeleted() == true)
                     {
                         levelStartPositions.RemoveAt(i);
-                        Destroy(obstacle);
+                        Destroy(obstacle.gameObject);
                     }
                 }
             }
@@ -1260,7 +1260,7 @@ public class CustomLevel : MonoBehaviour
                     if (obstacle.transform.position.x > maxX && obstacle.CanBeDeleted() == true)
                     {
                         levelObstacles.RemoveAt(i);
-                        Destroy(obstacle);
+                        Destroy(obstacle.gameObject);
                     }
                 }
             }
@@ -1291,7 +1291,7 @@ public class CustomLevel : MonoBehaviour
                     if (obstacle.transform.position.x > maxX && obstacle.CanBeDeleted() == true)
                     {
                         levelStartPositions.RemoveAt(i);
-                        Destroy(obstacle);
+                        Destroy(obstacle.gameObject);
                     }
                 }
             }
@@ -1729,6 +1729,7 @@ public class CustomLevel : MonoBehaviour
                 if (isPlayerStart == false)
                 {
                     SetDefaultPlayerStart();
+                    isPlayerStart = CheckFirstMusicLine(currentLine);
                 }
             }
             else if (isPlayerStart == true)
@@ -2119,6 +2120,7 @@ public class CustomLevel : MonoBehaviour
         ChangeTimeScale(1f);
         StopCoroutine("ProcessMusicLines");
         audioSource.Stop();
+        StopCoroutine("FadeOutMusic");
 
         smoothFollow2DScript.enabled = false;
         Camera.main.GetComponent<CameraController>().SetGridCameraFollow(false);
@@ -2129,6 +2131,7 @@ public class CustomLevel : MonoBehaviour
         {
             if (obstacle != null)
             {
+                obstacle.gameObject.SetActive(true);
                 obstacle.DisableMovement();
                 obstacle.DisableRotation();
                 obstacle.SetFlashingFlag(false);
@@ -2161,6 +2164,7 @@ public class CustomLevel : MonoBehaviour
         ChangeTimeScale(1f);
         StopCoroutine("ProcessMusicLines");
         audioSource.Stop();
+        StopCoroutine("FadeOutMusic");
         ManagerBehaviour<LevelManager>.Instance.ProcessPlaytestEnd();
         smoothFollow2DScript.enabled = false;
         Camera.main.GetComponent<CameraController>().SetGridCameraFollow(false);
@@ -3063,7 +3067,7 @@ public class CustomLevel : MonoBehaviour
                                             if (obstacleToRemove != null)
                                             {
                                                 int obstacleID = influencerToRemove.GetComponent<Obstacle>().GetID();
-                                                if (ids.Contains(obstacleID) == true)
+                                                if (ids.Contains(obstacleID) == false)
                                                 {
                                                     ids.Add(obstacleID);
                                                 }
@@ -3093,7 +3097,7 @@ public class CustomLevel : MonoBehaviour
                                     else
                                     {
                                         j += nextInfluencers.Count;
-                                        if(j < nextInfluencers.Count)
+                                        if(j < influencersInLine.Count)
                                         {
                                             nextInfluencer = influencersInLine[j++];
                                             currentTime += Mathf.Abs(nextInfluencer.transform.position.x - forwardBoosterFinalPosition) / (5f * currentSpeed);
@@ -3107,6 +3111,11 @@ public class CustomLevel : MonoBehaviour
                                     
                                 }
                                 influencer = influencersInLine[j++];
+                            }
+                            else
+                            {
+                                // A listed influencer was passed over by a push, so the walk moves on.
+                                j++;
                             }
                         }
                         // The line is placed from the last influencer reached. Its remaining time
@@ -3257,7 +3266,7 @@ public class CustomLevel : MonoBehaviour
                     {
                         shouldSort = true;
                         levelObstacles.RemoveAt(i);
-                        Destroy(obstacle);
+                        Destroy(obstacle.gameObject);
                     }
                 }
             }
