@@ -857,6 +857,7 @@ public class DownloadedLevel : MonoBehaviour
         // The coroutine is stopped before StartPlaying at the end, so a new sequence starts from
         // the first line instead of continuing the old one.
         audioSource.Stop();
+        StopCoroutine("FadeOutMusic");
 
         // Kill the coroutine.
 
@@ -935,6 +936,7 @@ public class DownloadedLevel : MonoBehaviour
             // Skips entries that have been destroyed since the level was built.
             if (obstacle != null)
             {
+                obstacle.gameObject.SetActive(true);
                 obstacle.RestoreTransformData();
                 obstacle.ResetPowerUpTag();
 
