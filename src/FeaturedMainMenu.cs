@@ -117,6 +117,7 @@ public class FeaturedMainMenu : MonoBehaviour
 
         ManagerBehaviour<GameManager>.Instance.SetLevelProfileReturnFlag(false);
         ManagerBehaviour<GameManager>.Instance.SetProfileFromFeaturedCanvasFlag(false);
+        ManagerBehaviour<GameManager>.Instance.SetProfileFromUserLevelsFlag(false);
 	}
 
     //get the featured level info from the server
@@ -207,7 +208,11 @@ public class FeaturedMainMenu : MonoBehaviour
         }
         else
         {
-            ManagerBehaviour<ServerManager>.Instance.DownloadLevel(data.ID, new Action<bool, string>(ProcessLevelDownload));
+            ManagerBehaviour<ServerManager>.Instance.DownloadLevel(data.ID, new Action<bool, string>((success, downloaded) =>
+            {
+                if (index == currentFeaturedLevel - 1)
+                    ProcessLevelDownload(success, downloaded);
+            }));
         }
     }
 
