@@ -322,7 +322,7 @@ public class GameManager : ManagerBehaviour<GameManager>
         for (var j = 0; j < 5; j++)
         {
             // local clear found
-            if (unlocks[i].Value[j] != 1 && localUnlocks[i].Value[j] != 1)
+            if (unlocks.First(u => u.Key == localUnlocks[i].Key).Value[j] != 1 && localUnlocks[i].Value[j] != 1)
                 continue;
 
             if (!serverLevelUnlocks.ContainsKey(localUnlocks[i].Key))
@@ -354,18 +354,20 @@ public class GameManager : ManagerBehaviour<GameManager>
                 serverLevelPercentages.Add(localPercentages[i].Key, 0);
 
             // local percentage found
-            if (localPercentages[i].Value < percentages[i].Value)
-                serverLevelPercentages[localPercentages[i].Key] = percentages[i].Value;
+            var serverPercentage = percentages.First(p => p.Key == localPercentages[i].Key).Value;
+            if (localPercentages[i].Value < serverPercentage)
+                serverLevelPercentages[localPercentages[i].Key] = serverPercentage;
 
             // local level completion found
-            if (serverLevelPercentages[localPercentages[i].Key] != 100 || localUnlocks[i].Value[5] != 1) continue;
+            var levelUnlock = localUnlocks.FirstOrDefault(u => u.Key == localPercentages[i].Key).Value;
+            if (serverLevelPercentages[localPercentages[i].Key] != 100 || levelUnlock == null || levelUnlock[5] != 1) continue;
 
             // Experience is paid only for levels at 100 percent with slot 5 set. The rank in slot
             // 6 sets the amount. For example, rank 4 adds 10 exp and one ghost level, and rank 6
             // adds 20. A rank outside 0 to 6 earns nothing.
-            var newRank = localUnlocks[i].Value[6];
+            var newRank = levelUnlock[6];
 
-            serverLevelUnlocks[localUnlocks[i].Key][6] = newRank;
+            serverLevelUnlocks[localPercentages[i].Key][6] = newRank;
 
             switch (newRank)
             {
