@@ -600,7 +600,7 @@ public class Level7CompleteCanvas : MonoBehaviour
             Steamworks.SteamUserStats.StoreStats();
         }
         yield return new WaitForSeconds(2f);
-        if (PlayerPrefs.GetInt("Unlock56") == 0)
+        if (PlayerPrefs.GetInt("Unlock56") == 1)
         {
             Steamworks.SteamUserStats.SetAchievement("NEW_ACHIEVEMENT_3_2");
             Steamworks.SteamUserStats.StoreStats();
