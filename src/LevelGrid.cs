@@ -84,8 +84,8 @@ public class LevelGrid : MonoBehaviour, IPointerDownHandler
 
         // The half-cell inset targets the centres of the first and last cells rather than their
         // outer corners.
-        minPoint = ConvertPositionToPoint(shape.From + 0.5f * Vector3.one);
-        maxPoint = ConvertPositionToPoint(shape.To - 0.5f * Vector3.one);
+        minPoint = ConvertPositionToPoint(grid.GridToWorld(shape.From + 0.5f * Vector3.one));
+        maxPoint = ConvertPositionToPoint(grid.GridToWorld(shape.To - 0.5f * Vector3.one));
         
         this.gameObject.SetActive(true);
     }
