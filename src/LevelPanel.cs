@@ -5,8 +5,13 @@ public class LevelPanel : MonoBehaviour
 
     [Tooltip("The area of the screen that will be taken for the level")]
     [SerializeField]
-    private Rect panel = new Rect(0, 0, Screen.width, Screen.height);
+    private Rect panel;
     private static readonly Color color = Color.yellow;
+
+    private void Reset()
+    {
+        panel = new Rect(0, 0, Screen.width, Screen.height);
+    }
 
     /// <summary>
     /// Draws the panel as a yellow wireframe, only while the object is selected in the editor.
