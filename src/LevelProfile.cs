@@ -445,6 +445,9 @@ public class LevelProfile : MonoBehaviour
 
             // Set level data locally
             levelData = levelEntry.LevelData;
+            title = levelEntry.Name;
+            description = levelEntry.Description;
+            length = levelEntry.Length;
 
             // Set value flags
             this.levelSearchResult = levelSearchResult;
