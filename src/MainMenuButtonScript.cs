@@ -294,6 +294,7 @@ public class MainMenuButtonScript : MonoBehaviour
     {
         // This wait places the unlock after the URL open in the calling button.
         yield return new WaitForSeconds(.2f);
+        if (PlayerPrefs.GetInt("Unlock1") != 0) yield break;
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject prefab = Resources.Load<GameObject>("Unlocks/Unlock1");
         GameObject instance = Instantiate(prefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
@@ -323,6 +324,7 @@ public class MainMenuButtonScript : MonoBehaviour
     IEnumerator wikiEnum()
     {
         yield return new WaitForSeconds(.2f);
+        if (PlayerPrefs.GetInt("Unlock100") != 0) yield break;
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject prefab = Resources.Load<GameObject>("Unlocks/Unlock100");
         GameObject instance = Instantiate(prefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
@@ -356,6 +358,7 @@ public class MainMenuButtonScript : MonoBehaviour
     IEnumerator twitterEnum()
     {
         yield return new WaitForSeconds(.2f);
+        if (PlayerPrefs.GetInt("Unlock3") != 0) yield break;
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject prefab = Resources.Load<GameObject>("Unlocks/Unlock3");
         GameObject instance = Instantiate(prefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
@@ -387,6 +390,7 @@ public class MainMenuButtonScript : MonoBehaviour
     IEnumerator facebookEnum()
     {
         yield return new WaitForSeconds(.2f);
+        if (PlayerPrefs.GetInt("Unlock2") != 0) yield break;
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject prefab = Resources.Load<GameObject>("Unlocks/Unlock2");
         GameObject instance = Instantiate(prefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
@@ -417,6 +421,7 @@ public class MainMenuButtonScript : MonoBehaviour
     IEnumerator youtubeEnum()
     {
         yield return new WaitForSeconds(.2f);
+        if (PlayerPrefs.GetInt("Unlock25") != 0) yield break;
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject prefab = Resources.Load<GameObject>("Unlocks/Unlock25");
         GameObject instance = Instantiate(prefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
