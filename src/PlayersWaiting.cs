@@ -8,6 +8,7 @@ public class PlayersWaiting : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		StartCoroutine(UpdatePlayers());
 		
 	}
 	
