@@ -19,6 +19,7 @@ public class RegisterUsername : MonoBehaviour
     public Color thisColor = Color.red;
 
     private string playerName;
+    private string pendingName;
     public InputField mainInputField;
     private List<string> badwords;
 
@@ -56,6 +57,7 @@ public class RegisterUsername : MonoBehaviour
     {
         if (String.IsNullOrEmpty(value))
         {
+            pendingName = null;
             canUseName = false;
             txt.color = Color.red;
             if (PlayerPrefs.GetInt("English") == 0) { txt.text = "Enter a name"; }
@@ -79,6 +81,7 @@ public class RegisterUsername : MonoBehaviour
 
             if (hasBadWords)
             {
+                pendingName = null;
                 canUseName = false;
                 // Unlike the other messages, this one is not localised.
                 txt.text = "Name is unacceptable! (Remove all bad words)";
@@ -93,6 +96,7 @@ public class RegisterUsername : MonoBehaviour
                 // The flags keep their previous values until the server answers, and CheckForLogin
                 // runs in the callback rather than here. The lambda passes its arguments through
                 // as value, success and isUnique.
+                pendingName = value;
                 ManagerBehaviour<ServerManager>.Instance.StartCheckingFieldUniqueness(
                     "Username",
                     value,
@@ -107,6 +111,10 @@ public class RegisterUsername : MonoBehaviour
     /// </summary>
     private void FinishPlayerNameSet(string value, bool success, bool isUnique)
     {
+        if (value != pendingName)
+        {
+            return;
+        }
         if (success)
         {
             if (!isUnique)
