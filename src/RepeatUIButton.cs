@@ -24,6 +24,7 @@ public class RepeatUIButton : MonoBehaviour, IEventSystemHandler
 	private bool startedTimer;
 	private bool timerIsRunning;
 	private bool enableRepeatedCalls;
+	private float repeatTimer;
 
 	// Use this for initialization
 	void Start()
@@ -32,8 +33,8 @@ public class RepeatUIButton : MonoBehaviour, IEventSystemHandler
 	}
 
 	/// <summary>
-	/// Fires once right away on press. After initialDelay, Update fires the event every frame, not
-	/// every repeatDelay.
+	/// Fires once right away on press. After initialDelay, Update fires the event every
+	/// repeatDelay.
 	/// </summary>
 	public void OnHold(BaseEventData eventData)
 	{
@@ -44,6 +45,7 @@ public class RepeatUIButton : MonoBehaviour, IEventSystemHandler
 	public void OnRelease(BaseEventData eventData)
 	{
 		isHeldDown = startedTimer = enableRepeatedCalls = false;
+		repeatTimer = 0f;
 		if(timerIsRunning)
 		{
 			// StopCoroutine with a string stops only coroutines started by name, which is why
@@ -66,7 +68,12 @@ public class RepeatUIButton : MonoBehaviour, IEventSystemHandler
 			} 
 			if(enableRepeatedCalls)
 			{
-				repeatEvent.Invoke();
+				repeatTimer -= Time.deltaTime;
+				if(repeatTimer <= 0f)
+				{
+					repeatTimer += repeatDelay;
+					repeatEvent.Invoke();
+				}
 			}
 		}
 	}
