@@ -148,6 +148,9 @@ public class SearchMainMenu : MonoBehaviour
             // This restores the page and page count saved before leaving, so coming back shows the
             // same page of the cached results instead of running a new search.
             RestoreSearchPageValues(); //We restore the stored values for the page and the max amount of pages for searched data.
+            DisplayParticularResultsPage();
+            pageText.text = $"{currentResultPage} / {numResultsPages}";
+            pageText.gameObject.SetActive(true);
             
             //We then get the active level level data (ServerLevelData) in the level manager to load in the proper level in the level profile (we'll do this when it's being instantiated)
             bool playingOtherUserLevel = ManagerBehaviour<LevelManager>.Instance.GetPlayingOtherUserLevelFlag();
