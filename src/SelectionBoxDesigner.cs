@@ -31,19 +31,14 @@ public class SelectionBoxDesigner : MonoBehaviour {
         selectionBox.transform.localScale = Vector3.one;
         // calculate left boundary
         activeObstacles.Sort((obstacle1, obstacle2) => {
-            // The extreme obstacle is chosen by its centre. The edge position only breaks ties
-            // between equal centres.
-            if (obstacle1.transform.position.x == obstacle2.transform.position.x) {
+            // The extreme obstacle is chosen by its edge position, so a wide obstacle whose edge
+            // lies further out is taken over one with a more extreme centre.
+            BoxCollider2D bounds1 = obstacle1.GetActualBounds();
+            BoxCollider2D bounds2 = obstacle2.GetActualBounds();
+            float bounds1Left = Matrix4x4.TRS(bounds1.transform.position, bounds1.transform.rotation, Vector3.one).MultiplyPoint3x4(bounds1.offset).x - ((bounds1.transform.rotation.eulerAngles.z == 0f || bounds1.transform.rotation.eulerAngles.z == 180f) ? (bounds1.size.x * bounds1.transform.lossyScale.x / 2f) : (bounds1.size.y * bounds1.transform.lossyScale.y / 2f));
+            float bounds2Left = Matrix4x4.TRS(bounds2.transform.position, bounds2.transform.rotation, Vector3.one).MultiplyPoint3x4(bounds2.offset).x - ((bounds2.transform.rotation.eulerAngles.z == 0f || bounds2.transform.rotation.eulerAngles.z == 180f) ? (bounds2.size.x * bounds2.transform.lossyScale.x / 2f) : (bounds2.size.y * bounds2.transform.lossyScale.y / 2f));
 
-                BoxCollider2D bounds1 = obstacle1.GetActualBounds();
-                BoxCollider2D bounds2 = obstacle2.GetActualBounds();
-                float bounds1Left = bounds1.transform.position.x + bounds1.offset.x - ((bounds1.transform.rotation.eulerAngles.z == 0f || bounds1.transform.rotation.eulerAngles.z == 180f) ? (bounds1.size.x * bounds1.transform.lossyScale.x / 2f) : (bounds1.size.y * bounds1.transform.lossyScale.y / 2f));
-                float bounds2Left = bounds2.transform.position.x + bounds2.offset.x - ((bounds2.transform.rotation.eulerAngles.z == 0f || bounds2.transform.rotation.eulerAngles.z == 180f) ? (bounds2.size.x * bounds2.transform.lossyScale.x / 2f) : (bounds2.size.y * bounds2.transform.lossyScale.y / 2f));
-
-                return bounds1Left.CompareTo(bounds2Left);
-            }
-
-            return obstacle1.transform.position.x.CompareTo(obstacle2.transform.position.x);
+            return bounds1Left.CompareTo(bounds2Left);
         });
 
         BoxCollider2D cell1 = activeObstacles[0].GetActualBounds();
@@ -55,38 +50,28 @@ public class SelectionBoxDesigner : MonoBehaviour {
 
         // calculate right boundary
         activeObstacles.Sort((obstacle1, obstacle2) => {
-            if (obstacle1.transform.position.x == obstacle2.transform.position.x) {
+            BoxCollider2D bounds1 = obstacle1.GetActualBounds();
+            BoxCollider2D bounds2 = obstacle2.GetActualBounds();
+            float bounds1Right = Matrix4x4.TRS(bounds1.transform.position, bounds1.transform.rotation, Vector3.one).MultiplyPoint3x4(bounds1.offset).x + ((bounds1.transform.rotation.eulerAngles.z == 0f || bounds1.transform.rotation.eulerAngles.z == 180f) ? (bounds1.size.x * bounds1.transform.lossyScale.x / 2f) : (bounds1.size.y * bounds1.transform.lossyScale.y / 2f));
+            float bounds2Right = Matrix4x4.TRS(bounds2.transform.position, bounds2.transform.rotation, Vector3.one).MultiplyPoint3x4(bounds2.offset).x + ((bounds2.transform.rotation.eulerAngles.z == 0f || bounds2.transform.rotation.eulerAngles.z == 180f) ? (bounds2.size.x * bounds2.transform.lossyScale.x / 2f) : (bounds2.size.y * bounds2.transform.lossyScale.y / 2f));
 
-                BoxCollider2D bounds1 = obstacle1.GetActualBounds();
-                BoxCollider2D bounds2 = obstacle2.GetActualBounds();
-                float bounds1Right = bounds1.transform.position.x + bounds1.offset.x + ((bounds1.transform.rotation.eulerAngles.z == 0f || bounds1.transform.rotation.eulerAngles.z == 180f) ? (bounds1.size.x * bounds1.transform.lossyScale.x / 2f) : (bounds1.size.y * bounds1.transform.lossyScale.y / 2f));
-                float bounds2Right = bounds2.transform.position.x + bounds2.offset.x + ((bounds2.transform.rotation.eulerAngles.z == 0f || bounds2.transform.rotation.eulerAngles.z == 180f) ? (bounds2.size.x * bounds2.transform.lossyScale.x / 2f) : (bounds2.size.y * bounds2.transform.lossyScale.y / 2f));
-
-                return bounds1Right.CompareTo(bounds2Right);
-            }
-
-            return obstacle1.transform.position.x.CompareTo(obstacle2.transform.position.x);
+            return bounds1Right.CompareTo(bounds2Right);
         });
 
 
-        // After the ascending sort, the last element has the largest centre x.
+        // After the ascending sort, the last element has the largest right edge.
         BoxCollider2D cell2 = activeObstacles[activeObstacles.Count - 1].GetActualBounds();
         Matrix4x4 cell2trs = Matrix4x4.TRS(cell2.transform.position, cell2.transform.rotation, Vector3.one);
         float calculatedRight = cell2trs.MultiplyPoint3x4(cell2.offset).x + ((cell2.transform.rotation.eulerAngles.z == 0f || cell2.transform.rotation.eulerAngles.z == 180f) ? (cell2.size.x * cell2.transform.lossyScale.x / 2f) : (cell2.size.y * cell2.transform.lossyScale.y / 2f));
 
         // calculate top boundary
         activeObstacles.Sort((obstacle1, obstacle2) => {
-            if (obstacle1.transform.position.y == obstacle2.transform.position.y) {
+            BoxCollider2D bounds1 = obstacle1.GetActualBounds();
+            BoxCollider2D bounds2 = obstacle2.GetActualBounds();
+            float bounds1Top = Matrix4x4.TRS(bounds1.transform.position, bounds1.transform.rotation, Vector3.one).MultiplyPoint3x4(bounds1.offset).y + ((bounds1.transform.rotation.eulerAngles.z == 0f || bounds1.transform.rotation.eulerAngles.z == 180f) ? (bounds1.size.y * bounds1.transform.lossyScale.y / 2f) : (bounds1.size.x * bounds1.transform.lossyScale.x / 2f));
+            float bounds2Top = Matrix4x4.TRS(bounds2.transform.position, bounds2.transform.rotation, Vector3.one).MultiplyPoint3x4(bounds2.offset).y + ((bounds2.transform.rotation.eulerAngles.z == 0f || bounds2.transform.rotation.eulerAngles.z == 180f) ? (bounds2.size.y * bounds2.transform.lossyScale.y / 2f) : (bounds2.size.x * bounds2.transform.lossyScale.x / 2f));
 
-                BoxCollider2D bounds1 = obstacle1.GetActualBounds();
-                BoxCollider2D bounds2 = obstacle2.GetActualBounds();
-                float bounds1Top = bounds1.transform.position.y + bounds1.offset.y + ((bounds1.transform.rotation.eulerAngles.z == 0f || bounds1.transform.rotation.eulerAngles.z == 180f) ? (bounds1.size.y * bounds1.transform.lossyScale.y / 2f) : (bounds1.size.x * bounds1.transform.lossyScale.x / 2f));
-                float bounds2Top = bounds2.transform.position.y + bounds2.offset.y + ((bounds2.transform.rotation.eulerAngles.z == 0f || bounds2.transform.rotation.eulerAngles.z == 180f) ? (bounds2.size.y * bounds2.transform.lossyScale.y / 2f) : (bounds2.size.x * bounds2.transform.lossyScale.x / 2f));
-
-                return bounds1Top.CompareTo(bounds2Top);
-            }
-
-            return obstacle1.transform.position.y.CompareTo(obstacle2.transform.position.y);
+            return bounds1Top.CompareTo(bounds2Top);
         });
 
         // y sorts ascending, so the top comes from the last element and the bottom from the first.
@@ -96,17 +81,12 @@ public class SelectionBoxDesigner : MonoBehaviour {
 
         // calculate bottom boundary
         activeObstacles.Sort((obstacle1, obstacle2) => {
-            if (obstacle1.transform.position.y == obstacle2.transform.position.y) {
+            BoxCollider2D bounds1 = obstacle1.GetActualBounds();
+            BoxCollider2D bounds2 = obstacle2.GetActualBounds();
+            float bounds1Bottom = Matrix4x4.TRS(bounds1.transform.position, bounds1.transform.rotation, Vector3.one).MultiplyPoint3x4(bounds1.offset).y - ((bounds1.transform.rotation.eulerAngles.z == 0f || bounds1.transform.rotation.eulerAngles.z == 180f) ? (bounds1.size.y * bounds1.transform.lossyScale.y / 2f) : (bounds1.size.x * bounds1.transform.lossyScale.x / 2f));
+            float bounds2Bottom = Matrix4x4.TRS(bounds2.transform.position, bounds2.transform.rotation, Vector3.one).MultiplyPoint3x4(bounds2.offset).y - ((bounds2.transform.rotation.eulerAngles.z == 0f || bounds2.transform.rotation.eulerAngles.z == 180f) ? (bounds2.size.y * bounds2.transform.lossyScale.y / 2f) : (bounds2.size.x * bounds2.transform.lossyScale.x / 2f));
 
-                BoxCollider2D bounds1 = obstacle1.GetActualBounds();
-                BoxCollider2D bounds2 = obstacle2.GetActualBounds();
-                float bounds1Bottom = bounds1.transform.position.y + bounds1.offset.y - ((bounds1.transform.rotation.eulerAngles.z == 0f || bounds1.transform.rotation.eulerAngles.z == 180f) ? (bounds1.size.y * bounds1.transform.lossyScale.y / 2f) : (bounds1.size.x * bounds1.transform.lossyScale.x / 2f));
-                float bounds2Bottom = bounds2.transform.position.y + bounds2.offset.y - ((bounds2.transform.rotation.eulerAngles.z == 0f || bounds2.transform.rotation.eulerAngles.z == 180f) ? (bounds2.size.y * bounds2.transform.lossyScale.y / 2f) : (bounds2.size.x * bounds2.transform.lossyScale.x / 2f));
-
-                return bounds1Bottom.CompareTo(bounds2Bottom);
-            }
-
-            return obstacle1.transform.position.y.CompareTo(obstacle2.transform.position.y);
+            return bounds1Bottom.CompareTo(bounds2Bottom);
         });
 
         BoxCollider2D cell4 = activeObstacles[0].GetActualBounds();
