@@ -1209,7 +1209,7 @@ public class ServerManager : ManagerBehaviour<ServerManager> {
                             Calendar myCal = myDTFI.Calendar;
                             int thisWeek = myCal.GetWeekOfYear(DateTime.Now, myDTFI.CalendarWeekRule, myDTFI.FirstDayOfWeek);
                             int levelWeek = myCal.GetWeekOfYear(tempList[i].Value.UploadDate, myDTFI.CalendarWeekRule, myDTFI.FirstDayOfWeek);
-                            if (thisWeek == levelWeek) {
+                            if (thisWeek == levelWeek && DateTime.Now.Year == tempList[i].Value.UploadDate.Year) {
                                 allowedEntries.Add(tempList[i]);
                                 ++limit;
                             }
