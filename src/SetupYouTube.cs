@@ -11,7 +11,7 @@ public class SetupYouTube : MonoBehaviour
     public PlayerProfile profile;
     public Text txt;
 
-    private string linkType;
+    private string linkType = "user";
 
     private void Start()
     {
@@ -40,7 +40,7 @@ public class SetupYouTube : MonoBehaviour
     public void SetPlayerName()
     {
 
-        // linkType stays null until SetLinkType runs, and a null formats as an empty path segment.
+        // linkType holds the choice for index 0 until SetLinkType runs.
         // An empty field saves an empty string.
         playerName = !string.IsNullOrEmpty(mainInputField.text) ?
                                   string.Format("https://www.youtube.com/{0}/{1}", linkType, mainInputField.text) :
