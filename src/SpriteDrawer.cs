@@ -261,7 +261,7 @@ public class SpriteDrawer : MonoBehaviour
 
     private bool IsVectorValid(Vector2 pixel)
     {
-        if(pixel.x < 0.0f || pixel.x > DrawingTexture.width || pixel.y < 0.0f || pixel.y > DrawingTexture.height)
+        if(pixel.x < 0.0f || pixel.x >= DrawingTexture.width || pixel.y < 0.0f || pixel.y >= DrawingTexture.height)
         {
             return false;
         }
