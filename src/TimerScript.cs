@@ -6,9 +6,16 @@ public class TimerScript : MonoBehaviour {
 
     public static int timer = 0;
     public static bool setTimer;
+    private static TimerScript instance;
 
     void Awake()
     {
+        if (instance != null && instance != this)
+        {
+            Destroy(gameObject);
+            return;
+        }
+        instance = this;
         // Kept across scene loads so the static count keeps ticking between scenes.
         DontDestroyOnLoad(gameObject);
         StartCoroutine(StartTimerEnum());
