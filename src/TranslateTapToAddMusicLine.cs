@@ -16,19 +16,19 @@ public class TranslateTapToAddMusicLine : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("English") == 1)
         {
-            txt.text = "Editor de Niveles";
+            txt.text = "Toca para añadir Línea de Música";
         }
         else if (PlayerPrefs.GetInt("English") == 2)
         {
-            txt.text = "Éditeur de Niveau";
+            txt.text = "Touchez pour ajouter une Ligne de Musique";
         }
         else if (PlayerPrefs.GetInt("English") == 3)
         {
-            txt.text = "Editor di Livelli";
+            txt.text = "Tocca per aggiungere una Linea Musicale";
         }
         else if (PlayerPrefs.GetInt("English") == 4)
         {
-            txt.text = "Editor de Nível";
+            txt.text = "Toque para adicionar Linha de Música";
         }
         else if (PlayerPrefs.GetInt("English") == 5)
         {
@@ -36,19 +36,19 @@ public class TranslateTapToAddMusicLine : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("English") == 6)
         {
-            txt.text = "Editor de Niveles";
+            txt.text = "Toca para añadir Línea de Música";
         }
         else if (PlayerPrefs.GetInt("English") == 7)
         {
-            txt.text = "Редактор Уровней";
+            txt.text = "Нажмите, чтобы добавить музыкальную линию";
         }
         else if (PlayerPrefs.GetInt("English") == 8)
         {
-            txt.text = "레벨 에디터";
+            txt.text = "탭하여 음악 라인 추가";
         }
         else if (PlayerPrefs.GetInt("English") == 9)
         {
-            txt.text = "关卡编辑器";
+            txt.text = "点击添加音乐线";
         }
     }
 }
