@@ -221,9 +221,9 @@ public class UIMainMenu : MonoBehaviour
             // While the disclaimer is open, B closes it, A accepts, and X and Y open the
             // disclaimer and privacy pages. Otherwise the same buttons go back, open featured,
             // create and view, and the bumpers open search and recently downloaded.
-            if (Input.GetButtonDown("BButton") && inDisclaimerBool) { CloseDisclaimer(); }
+            if (Input.GetButtonDown("BButton") && inDisclaimerBool) { CloseDisclaimer(); return; }
 
-            if (Input.GetButtonDown("AButton") && inDisclaimerBool) { AcceptDisclaimer(); }
+            if (Input.GetButtonDown("AButton") && inDisclaimerBool) { AcceptDisclaimer(); return; }
 
             if (Input.GetButtonDown("XButton") && inDisclaimerBool) { DisclaimerButton(); }
 
