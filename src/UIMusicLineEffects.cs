@@ -458,8 +458,11 @@ public class UIMusicLineEffects : MonoBehaviour
 		topSpikesPreviewAnimation = currentTopSpikesPreviewAnimation;
 		bottomSpikesPreviewAnimation = currentBottomSpikesPreviewAnimation;
 		
-		// Slow motion is restored from the stored flag.
+		// Slow motion and player start are restored from the stored flags.
 		slowMoToggle.isOn = currentSlowMoFlag;
+		playerStartToggle.isOn = currentStartFlag;
+		if(isFirstMusicLine)
+			playerStartToggle.enabled = !playerStartToggle.isOn;
 
 		effectPreviewer.LoadEffects();
 	}
