@@ -176,6 +176,7 @@ public class UIMusicSelection : MonoBehaviour
         }
 
         // Setup initial playlist
+        currentLevel = ManagerBehaviour<LevelManager>.Instance.GetActiveCreatedLevel();
         if (currentLevel != null)
         {
             // Create the option values based on the level's data
@@ -749,6 +750,7 @@ public class UIMusicSelection : MonoBehaviour
 
         for (int i = 0; i < playlistToggles.Count; i++)
         {
+            settingPlaylistInCode = true;
             playlistToggles[i].isOn= i == currentPlaylist;
         }
 
