@@ -177,7 +177,7 @@ public class UIObstacleSelection : MonoBehaviour {
             }
         }
 
-        obstaclePageNumber = 1;
+        obstaclePageNumber = currentObstaclePage = 1;
 
         //Get the current category information
         currentCategoryKey = categoryKey;
