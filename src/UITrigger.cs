@@ -342,11 +342,14 @@ public class UITrigger : MonoBehaviour {
         // Skipped when the change came from the slider, so the slider isn't set again from its own
         // value.
         if (!valueSetBySlider) {
-            valueSetByTextbox = true;
-            // Assigning the value fires the slider handler, which sees valueSetByTextbox, skips
-            // writing the text, and clears the flag. The text must parse as a float in the current
-            // culture.
-            moveXSlider.value = System.Convert.ToSingle(value);
+            float parsed;
+            if (float.TryParse(value, out parsed)) {
+                valueSetByTextbox = true;
+                // Assigning the value fires the slider handler, which sees valueSetByTextbox, skips
+                // writing the text, and clears the flag. Text that isn't a float in the current
+                // culture leaves the slider as is.
+                moveXSlider.value = parsed;
+            }
         }
 
         // Cleared here so the next typed value updates the slider again.
@@ -375,8 +378,11 @@ public class UITrigger : MonoBehaviour {
     /// <param name="value">The value passed in.</param>
     public void SetYDistanceByTextbox(string value) {
         if (!valueSetBySlider) {
-            valueSetByTextbox = true;
-            moveYSlider.value = System.Convert.ToSingle(value);
+            float parsed;
+            if (float.TryParse(value, out parsed)) {
+                valueSetByTextbox = true;
+                moveYSlider.value = parsed;
+            }
         }
 
         valueSetBySlider = false;
@@ -401,8 +407,11 @@ public class UITrigger : MonoBehaviour {
     /// <param name="value">The value passed in.</param>
     public void SetMoveDurationByTextbox(string value) {
         if (!valueSetBySlider) {
-            valueSetByTextbox = true;
-            moveDurationSlider.value = System.Convert.ToSingle(value);
+            float parsed;
+            if (float.TryParse(value, out parsed)) {
+                valueSetByTextbox = true;
+                moveDurationSlider.value = parsed;
+            }
         }
 
         valueSetBySlider = false;
@@ -426,8 +435,11 @@ public class UITrigger : MonoBehaviour {
     /// <param name="value">The value passed in.</param>
     public void SetRotateSpeedByTextbox(string value) {
         if (!valueSetBySlider) {
-            valueSetByTextbox = true;
-            rotateSpeedSlider.value = System.Convert.ToSingle(value);
+            float parsed;
+            if (float.TryParse(value, out parsed)) {
+                valueSetByTextbox = true;
+                rotateSpeedSlider.value = parsed;
+            }
         }
 
         valueSetBySlider = false;
@@ -452,8 +464,11 @@ public class UITrigger : MonoBehaviour {
     /// <param name="value">The value passed in.</param>
     public void SetRotateDurationByTextbox(string value) {
         if (!valueSetBySlider) {
-            valueSetByTextbox = true;
-            rotateCountSlider.value = System.Convert.ToSingle(value);
+            float parsed;
+            if (float.TryParse(value, out parsed)) {
+                valueSetByTextbox = true;
+                rotateCountSlider.value = parsed;
+            }
         }
 
         valueSetBySlider = false;
@@ -478,8 +493,11 @@ public class UITrigger : MonoBehaviour {
     /// <param name="value">The value passed in.</param>
     public void SetFlashDelayByTextbox(string value) {
         if (!valueSetBySlider) {
-            valueSetByTextbox = true;
-            flashDelaySlider.value = System.Convert.ToSingle(value);
+            float parsed;
+            if (float.TryParse(value, out parsed)) {
+                valueSetByTextbox = true;
+                flashDelaySlider.value = parsed;
+            }
         }
 
         valueSetBySlider = false;
