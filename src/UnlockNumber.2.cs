@@ -193,7 +193,7 @@ public partial class UnlockNumber : MonoBehaviour{
 		
 
 	/// <summary>
-	/// Index 0 and most other indices describe entering the trophy room. Unlocking is decided
+	/// Every index describes entering the trophy room. Unlocking is decided
 	/// elsewhere, and this method only changes the displayed wording.
 	/// </summary>
 	public void Customize27()
@@ -201,9 +201,9 @@ public partial class UnlockNumber : MonoBehaviour{
 		if (PlayerPrefs.GetInt("English") == 0) {
 			txt.text = "Enter Trophy Room";
 		} else if (PlayerPrefs.GetInt("English") == 1) {
-			txt.text = "Comparte en Twitter al Final del Nivel";
+			txt.text = "Entra en la Sala de Trofeos";
 		} else if (PlayerPrefs.GetInt("English") == 2) {
-			txt.text = "Publiée un Tweet a la Fin du Niveau";
+			txt.text = "Entrer dans la Salle des Trophées";
 		} else if (PlayerPrefs.GetInt("English") == 3) {
 			txt.text = "Entra nella Stanza dei Trofei";
 		} else if (PlayerPrefs.GetInt("English") == 4) {
