@@ -45,7 +45,7 @@ public class UnlocksAmount : MonoBehaviour {
         }
 
 
-        txt.text = "" + counter + "/12";
+        txt.text = "" + counter + "/11";
     }
 
 }
