@@ -487,7 +487,7 @@ public class WaitingInRoom : MonoBehaviour
             txt.text = "Level 19 Bass Knight";
         }
         yield return new WaitForSeconds(0.6f);
-        randomInt = 1;
+        randomInt = Random.Range(0, 13);
         if (randomInt == 0)
         {
             txt.text = "Level 1 Stereo Madness 2";
