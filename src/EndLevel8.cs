@@ -9,8 +9,8 @@ public class EndLevel8 : MonoBehaviour {
         if (c.tag == "Player")
         {
 			endAnim.Play();
-			// Only percentage and completion are gated on practice mode here; the attempt and
-			// secret flags below are written in practice runs too.
+			// Percentage and completion are gated on practice mode here; the attempt and
+			// secret flags below are also only written outside practice runs.
 			if(!DashPlayer.inPractice){
 				PlayerPrefs.SetInt ("Level8Percentage", 100);
 				PlayerPrefs.SetInt ("Level8Complete", 1);
@@ -18,13 +18,13 @@ public class EndLevel8 : MonoBehaviour {
 			else {
 				PlayerPrefs.SetInt ("Level8Practice", 1);
 			}
-			if (TriesCounter.countLoads < 2) {
+			if (!DashPlayer.inPractice && TriesCounter.countLoads < 2) {
 				PlayerPrefs.SetInt ("Level8Attempt", 1);
 			}
-			if (DashPlayer.secretKeyBool) {
+			if (!DashPlayer.inPractice && DashPlayer.secretKeyBool) {
 				PlayerPrefs.SetInt ("Level8Secret", 1);
 			}
-			if (DashPlayer.secretDemonKeyBool) {
+			if (!DashPlayer.inPractice && DashPlayer.secretDemonKeyBool) {
 				PlayerPrefs.SetInt ("Level8DemonSecret", 1);
 			}
 			GameObject lc = Resources.Load("LevelCompleteCanvas") as GameObject;
