@@ -11,6 +11,7 @@ public class RegisterEmail : MonoBehaviour
 {
     public GameObject checkRegisterGO;
     private string playerEmail;
+    private string pendingEmail;
     public Color thisColor = Color.red;
     public InputField mainInputField;
     /// <summary>
@@ -39,6 +40,7 @@ public class RegisterEmail : MonoBehaviour
         // is re-evaluated at once.
         if (string.IsNullOrEmpty(value))
         {
+            pendingEmail = null;
             canUseName = false;
             if (PlayerPrefs.GetInt("English") == 0)
             {
@@ -88,6 +90,7 @@ public class RegisterEmail : MonoBehaviour
 
         // The uniqueness check is asynchronous. passedStep keeps its previous value until
         // FinishPlayerNameSet runs.
+        pendingEmail = value;
         ManagerBehaviour<ServerManager>.Instance.StartCheckingFieldUniqueness("Email", value, "Username", FinishPlayerNameSet);
         
     }
@@ -99,6 +102,10 @@ public class RegisterEmail : MonoBehaviour
     /// </summary>
     private void FinishPlayerNameSet(string value, bool success, bool isUnique)
     {
+        if (value != pendingEmail)
+        {
+            return;
+        }
         if (success)
         {
             if (!isUnique)
