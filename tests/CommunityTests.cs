@@ -138,7 +138,9 @@ namespace Tests
             Post(bob, "/operator/feature?id=1");
             string output = bob.Run(With(OpenSpikeRun, new[] { "click LevelProfile.LoveLevel", "click LevelProfile.LoveLevel", "click LevelProfile.PlayDownloadedLevel",
                 "run 1", "runner", "key Space 0.1", "run 1", "run 7", "runner", "run 12", "prefs Level SecretKeysUnlocked SecretDemonKeysUnlocked TrophiesObtained",
-                "click DownloadedLevelCompleteScript.MenuButton" }));
+                "click DownloadedLevelCompleteScript.BackToProfileButton" }, ToEditorMenu, new[] { "click UIMainMenu.SearchButton", "click SearchMainMenu.CloseLevelProfile", "levels" }));
+            string returned = output.Substring(output.LastIndexOf("opened: searchcanvas(Clone)"));
+            output = output.Remove(output.Length - returned.Length);
             Assert.Contains("LevelProfile/Contents/Creator: By: alice", output);
             Assert.Single(Regex.Matches(output, "LevelProfile/Contents/Loves: 1"));
             Assert.Contains("saved LovedServerLevels", output);
@@ -149,9 +151,12 @@ namespace Tests
             Assert.Contains("LevelCompleteScreen/Creator: By - alice", output);
             Assert.Contains("Level = 6\nSecretKeysUnlocked = 1\nSecretDemonKeysUnlocked = 1\nTrophiesObtained = 1\n", output);
             Assert.Contains("scene: NewMainMenu", output);
+            Assert.Contains("LevelProfile/Contents/Percentage: 100%", returned);
+            Assert.StartsWith("row Spike Run | alice | Mini | Original Song 1", Rows(returned).Single());
 
-            output = hub.Player().Run(With(OpenSpikeRun, new[] { "click LevelProfile.LoveLevel" }));
-            Assert.StartsWith("row Spike Run | alice | Mini | Original Song 1 | 1 | 1 | Version #1", Rows(output).Single());
+            output = hub.Player().Run(With(OpenSpikeRun, new[] { "click LevelProfile.LoveLevel", "click SearchMainMenu.CloseLevelProfile", "levels" }));
+            Assert.StartsWith("row Spike Run | alice | Mini | Original Song 1 | 1 | 1 | Version #1", Rows(output).First());
+            Assert.StartsWith("row Spike Run | alice | Mini | Original Song 1 | 1 | 2 | Version #1", Rows(output).Last());
             Assert.Contains("LevelProfile/Contents/Loves: 2", output);
             output = bob.Run(With(OpenSpikeRun, new[] { "click LevelProfile.LoveLevel" }));
             Assert.Contains("LevelProfile/Contents/Percentage: 100%", output);
