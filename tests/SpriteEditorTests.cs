@@ -18,11 +18,13 @@ namespace Tests
             PlayerRun player = hub.Player();
             string output = player.Run(Open, "color FF0000", "click SpriteDrawer.SetBrushRadius 2", "paint 10 10",
                 "click SpriteDrawer.ActivateEraser", "click SpriteDrawer.SetBrushRadius 1", "paint 10 10",
-                "save hero", "click SpriteDrawer.SubmitTexture", "quit");
+                "save hero", "click SpriteDrawer.SubmitTexture", "click CharacterNameText.CharacterField Hero", "quit");
             Assert.Contains("changed 9 pixels\n  9 to #FF0000FF: 9,9 10,9 11,9 9,10 10,10 11,10 9,11 10,11 11,11\n", output);
             Assert.Contains("changed 1 pixels\n  1 to #FFFFFFFF: 10,10", output);
             Assert.DoesNotContain("engine error", output);
-            Assert.Contains("changed 1 pixels\n  1 to #FF0000FF: 20,20\n", player.Run(Open, "paint 20 20", "quit"));
+            output = player.Run(Open, "paint 20 20", "quit");
+            Assert.Contains("changed 1 pixels\n  1 to #FF0000FF: 20,20\n", output);
+            Assert.Contains("CharacterName: Hero\n", output);
 
             byte[] file = File.ReadAllBytes(Path.Combine(player.DataFolder, "Created Sprites", "Main Character", "hero.png"));
             var png = BigGustave.Png.Open(file);
