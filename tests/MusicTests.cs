@@ -115,7 +115,7 @@ namespace Tests
             string output = new PlayerRun().Run(NewLevel.Concat(MoveTrigger).Concat(new[] { "press BuildModeButton", "category Animated", "choose 1", "place 8.5 3.3",
                 "category Blocks", "choose 1", "place 9.3 3.3", "category Triggers", "choose 2", "place 4.9 0.3", "choose 3", "place 3.3 0.3", "press EditModeButton",
                 "select 8.5 3.3", "type GroupNumber 3", "click UIObstacleEditor.AddGroup", "select 9.3 3.3", "type GroupNumber 4", "click UIObstacleEditor.AddGroup",
-                "select 4.9 0.3", "click UIEditorMode.EditTrigger", "type rotateSpeedField 0.25", "type rotateCountField 1", "type rotateRotationGroupField 3", "click UITrigger.SaveTrigger",
+                "select 4.9 0.3", "click UIEditorMode.EditTrigger", "type rotateSpeedField", "type rotateSpeedField 0.25", "type rotateCountField 1", "type rotateRotationGroupField 3", "click UITrigger.SaveTrigger",
                 "select 3.3 0.3", "click UIEditorMode.EditTrigger", "type flashDelayField 0.5", "type flashGroupField 4", "click UITrigger.SaveTrigger", "triggers" })
                 .Concat(SaveAndReopen.Skip(2)).Concat(new[] { "triggers", "playtest 4", "quit" }).ToArray());
             string[] triggers = output.Split('\n').Where(l => l.Contains(" trigger: group")).ToArray();
@@ -127,6 +127,7 @@ namespace Tests
             Assert.Contains("Flash trigger (group 4) fired at 0.62 s", output);
             Assert.Equal(7, Regex.Matches(output, @"Flash trigger \(group 4\) fired").Count);
             Assert.Contains("Block at (7.60, 5.20) rotation 0 alpha 1.0\nSaw at (8.40, 3.20) rotation 267 alpha 1.0\nBlock at (9.20, 3.20) rotation 0 alpha 0.5", output);
+            Assert.DoesNotContain("error", output);
         }
 
         [Fact]
