@@ -106,11 +106,11 @@ public class LevelGrid : MonoBehaviour, IPointerDownHandler
         Vector3 from = shape.From;
         Vector3 to = shape.To;
 
-        // Despite its name, distanceBetweenX holds the y extent of the shape, in cells.
-        int distanceBetweenX = Mathf.Abs(Mathf.RoundToInt(to.y - from.y));
+        // The y extent of the shape, in cells.
+        int distanceBetweenY = Mathf.Abs(Mathf.RoundToInt(to.y - from.y));
         // Maps y from the range to.y - 1 .. from.y onto 0 .. height - 1, which reverses it so the
         // top row becomes 0.
-        alignedPositionSidesOffset.y = FloatUtility.ConvertIntBetweenRanges(alignedPositionSidesOffset.y, to.y - 1, from.y, 0, distanceBetweenX - 1);
+        alignedPositionSidesOffset.y = FloatUtility.ConvertIntBetweenRanges(alignedPositionSidesOffset.y, to.y - 1, from.y, 0, distanceBetweenY - 1);
 
         // The int cast truncates toward zero.
         return new Point2((int)alignedPositionSidesOffset.x, (int)alignedPositionSidesOffset.y);

@@ -20,67 +20,66 @@ public class MainGradientScript : MonoBehaviour
     public Sprite bluePinkSprite02;
 
     /// <summary>
-    /// Holds an Image despite its name. It is fetched in Awake, so a call made before Awake would
-    /// find it null.
+    /// It is fetched in Awake, so a call made before Awake would find it null.
     /// </summary>
-    private Image spriteRenderer;
+    private Image image;
 
     void Awake()
     {
-        spriteRenderer = GetComponent<Image>();
+        image = GetComponent<Image>();
     }
     public void AllBlueGradient02()
     {
-        spriteRenderer.sprite = allBlueSprite02;
+        image.sprite = allBlueSprite02;
     }
 
     public void GreenAquaGradient02()
     {
-        spriteRenderer.sprite = greenAquaSprite02;
+        image.sprite = greenAquaSprite02;
     }
 
     public void BluePinkGradient02()
     {
-        spriteRenderer.sprite = bluePinkSprite02;
+        image.sprite = bluePinkSprite02;
     }
 
     public void AllBlueGradient()
     {
-        spriteRenderer.sprite = allBlueSprite;
+        image.sprite = allBlueSprite;
     }
 
     public void BlueGradient()
     {
-        spriteRenderer.sprite = blueSprite;
+        image.sprite = blueSprite;
     }
 
     public void GreenGradient()
     {
-        spriteRenderer.sprite = greenSprite;
+        image.sprite = greenSprite;
     }
 
     public void YellowGradient()
     {
-        spriteRenderer.sprite = yellowSprite;
+        image.sprite = yellowSprite;
     }
 
     public void RedGradient()
     {
-        spriteRenderer.sprite = redSprite;
+        image.sprite = redSprite;
     }
 
     public void PurpleGradient()
     {
-        spriteRenderer.sprite = purpleSprite;
+        image.sprite = purpleSprite;
     }
 
     public void WhiteGradient()
     {
-        spriteRenderer.sprite = whiteSprite;
+        image.sprite = whiteSprite;
     }
 
     public void AquaGradient()
     {
-        spriteRenderer.sprite = aquaSprite;
+        image.sprite = aquaSprite;
     }
 }
