@@ -175,7 +175,7 @@ public class UIMusicSelection : MonoBehaviour
             playlists.Add(playlistContainer.transform.GetChild(i).GetComponent<Dropdown>());
         }
 
-        // Setup initial playlist
+        // Store the level created, then set up the initial playlist from it
         currentLevel = ManagerBehaviour<LevelManager>.Instance.GetActiveCreatedLevel();
         if (currentLevel != null)
         {
@@ -192,8 +192,6 @@ public class UIMusicSelection : MonoBehaviour
 
         settingAlbumInCode = settingPlaylistInCode = settingSongInCode = false;
 
-        // Store the level created
-        currentLevel = ManagerBehaviour<LevelManager>.Instance.GetActiveCreatedLevel();
         // These are static events. OnDestroy removes both handlers so a destroyed menu is not
         // called.
         LevelManager.OnLevelCreated += SetCurrentLevel;
