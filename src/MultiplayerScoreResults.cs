@@ -11,7 +11,7 @@ public class MultiplayerScoreResults : MonoBehaviour {
 	
 	List<int> playerScores;
 	List<string> playerNames;
-	SortedDictionary <string,int> playerScoreDictionary;
+	List<KeyValuePair<string,int>> playerScoreList;
 
 	SortedDictionary <string,int> sortedPlayerScores; 
 	public Text firstPlaceText;
@@ -23,19 +23,18 @@ public class MultiplayerScoreResults : MonoBehaviour {
 		
 		playerScores = new List<int>();
 		playerNames = new List<string>();
-		playerScoreDictionary = new SortedDictionary <string,int> ();
+		playerScoreList = new List<KeyValuePair<string,int>> ();
 		
 		foreach (PhotonPlayer player in PhotonNetwork.playerList) { 
-			// SortedDictionary.Add throws ArgumentException when two players share a name.
-			playerScoreDictionary.Add(player.name, player.GetScore()); 
+			// A list, so players who share a name are each ranked.
+			playerScoreList.Add(new KeyValuePair<string,int>(player.name, player.GetScore())); 
 		}
 		
 		
-		// Ascending, so fewest deaths rank first; the sort is stable, so ties keep alphabetical
-		// name order.
-		var sortedPlayerScores = from pair in playerScoreDictionary
+		// Ascending, so fewest deaths rank first; ties go in alphabetical name order.
+		var sortedPlayerScores = from pair in playerScoreList
 			orderby pair.Value 
-				ascending select pair; 
+				ascending, pair.Key select pair; 
 		
 		foreach (KeyValuePair<string,int> pair in sortedPlayerScores) {
 			playerNames.Add (pair.Key); 

@@ -31,6 +31,9 @@ namespace Tests
         {
             string output = new PlayerRun().Run(Join[0], Join[1], Join[2], "run 26", "key Space 10", "rival Bob 30", "rival Ann 0", "run 70", "quit");
             Assert.Matches(new Regex(@"FirstPlace: \nAnn\n Deaths: 0\n.*SecondPlace: \n\n Deaths: \d\d?\n.*ThirdPlace: \nBob\n Deaths: 30\n", RegexOptions.Singleline), output);
+
+            output = new PlayerRun().Run(Join[0], Join[1], Join[2], "run 26", "key Space 10", "rival Ann 30", "rival Ann 0", "run 70", "quit");
+            Assert.Matches(new Regex(@"FirstPlace: \nAnn\n Deaths: 0\n.*SecondPlace: \n\n Deaths: \d\d?\n.*ThirdPlace: \nAnn\n Deaths: 30\n", RegexOptions.Singleline), output);
         }
     }
 }
