@@ -146,11 +146,11 @@ public class RegisterPassword : MonoBehaviour
             else if (PlayerPrefs.GetInt("English") == 9) { txt.text = "密码匹配！"; }
             canUseName = true;
             playerPassword = value;
-            // Requires a RegisterPassword on the main field's GameObject. Re-validating there
-            // applies the length rule and triggers CheckForLogin, which this method does not call
-            // itself.
-            mainInputField.GetComponent<RegisterPassword>().SetPlayerName(value);
             passedStep = true;
+            // Requires a RegisterPassword on the main field's GameObject. Re-validating there
+            // applies the length rule, which has the last word on passedStep, and triggers
+            // CheckForLogin, which this method does not call itself.
+            mainInputField.GetComponent<RegisterPassword>().SetPlayerName(value);
         }
 
 

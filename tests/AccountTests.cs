@@ -90,6 +90,11 @@ namespace Tests
             Assert.Contains("deleted CurrentAccountID", output);
             Assert.Contains("deleted CurrentAccountUsername", output);
             Assert.Equal("Invalid activation link", new HttpClient().GetStringAsync(hub.Url + "/verify.php?id=1&hash=nothashatall").Result);
+
+            output = hub.Player().Run("click PlayerProfile.OpenProfile", "click CheckRegister.OpenRegisterPage", "click CheckRegister.AcceptTerms",
+                "type RegisterUsername bobby", "type RegisterPassword abc", "type RegisterPasswordConfirm abc", "type RegisterEmail bob@example.com", "quit");
+            Assert.Contains("PasswordMessage: Password must be 8 to 20 characters", output);
+            Assert.DoesNotContain("opened: RegisterButton", output);
         }
 
         [Fact]
