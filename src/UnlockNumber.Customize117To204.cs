@@ -714,9 +714,9 @@ public partial class UnlockNumber : MonoBehaviour
 	// Langauge
 	public void Customize202 ()
 	{
-		// Attempt goal for level 20. The English, Spanish, French and Italian strings name the
-		// first attempt, where Customize117 and Customize127 name the 5th. Check each language
-		// string on its own when this goal changes.
+		// Attempt goal for level 20. Every language names the first attempt, where Customize117
+		// and Customize127 name the 5th. Check each language string on its own when this goal
+		// changes.
 		if (PlayerPrefs.GetInt ("English") == 0) {
 			txt.text = ("Complete Level 20 on First Attempt");
 		}
@@ -738,23 +738,23 @@ public partial class UnlockNumber : MonoBehaviour
 		} 
        //Albanian
        else if (PlayerPrefs.GetInt ("English") == 5) {
-            txt.text = ("Perfundo Levelin 20 në më Pak se 5 Mundësi");
+            txt.text = ("Perfundo Levelin 20 në Mundësinë e Parë");
        } 
        //Mexican Spanish
        else if (PlayerPrefs.GetInt ("English") == 6) {
-	   	 	txt.text = ("Completa el Nivel 20 en Menos de Cinco Intentos");
+	   	 	txt.text = ("Completa el Nivel 20 en el Primer Intento");
        } 
        //Russian
        else if (PlayerPrefs.GetInt ("English") == 7) {
-            txt.text = ("Полный 20 - го уровня менее чем за 5 попыток");
+            txt.text = ("Пройти Уровень 20 с первой попытки");
        }
        //Korean
        else if (PlayerPrefs.GetInt ("English") == 8) {
-            txt.text = ("다섯번 이하의 시도로 레벨 20 클리어");
+            txt.text = ("한번의 시도로 레벨 20 클리어");
        }
        //Simplified Chinese
        else if (PlayerPrefs.GetInt ("English") == 9) {
-            txt.text = ("在5尝试下完成关卡20");
+            txt.text = ("在1尝试完成关卡20");
        }
 	}
 

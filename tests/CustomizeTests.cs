@@ -107,6 +107,11 @@ namespace Tests
             output = player.Run(steps);
             Assert.DoesNotContain("opened: CharacterLock", output);
             Assert.Contains("saved CurrentCharacter = 4", output);
+
+            player.SaveInts(new { English = 5, FirstTimer = 1, FirstTimer2 = 1 });
+            output = player.Run("click MainMenuButtonScript.CustomizeButton", "step CustomizeButtons.LeftButton", "step CustomizeButtons.LeftButton",
+                "step CustomizeButtons.LeftButton", "quit");
+            Assert.Contains("CharacterHint: Perfundo Levelin 20 në Mundësinë e Parë", output);
         }
 
         [Fact]
