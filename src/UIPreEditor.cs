@@ -201,8 +201,12 @@ public class UIPreEditor : MonoBehaviour
                         catch (Exception)
                         {
                             // Data that neither deserializer can read is deleted and left out of
-                            // the map.
-                            PlayerPrefs.SetInt("LevelsCreated", numSavedLevels - 1);
+                            // the map. Only the highest ID hands its number back, so a new level
+                            // never takes the ID of one still saved.
+                            if (i == numSavedLevels)
+                            {
+                                PlayerPrefs.SetInt("LevelsCreated", numSavedLevels - 1);
+                            }
                             PlayerPrefs.DeleteKey(dataAddress);
                         }
                     }

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -22,7 +24,12 @@ namespace Tests
 
         private static string Run(params string[][] parts)
         {
-            return new PlayerRun().Run(parts.SelectMany(p => p).Append("quit").ToArray());
+            return Run(new PlayerRun(), parts);
+        }
+
+        private static string Run(PlayerRun player, params string[][] parts)
+        {
+            return player.Run(parts.SelectMany(p => p).Append("quit").ToArray());
         }
 
         private static string[] Obstacles(string output, int listing)
@@ -50,7 +57,8 @@ namespace Tests
         [Fact]
         public void J18_ACopyHasTheSameObstaclesDeleteRemovesALevelAndAnEmptyNameIsRefused()
         {
-            string output = Run(NewLevel, new[] { "choose 2", "place 3.3 0.3" }, Save, ViewLevels,
+            var player = new PlayerRun();
+            string output = Run(player, NewLevel, new[] { "choose 2", "place 3.3 0.3" }, Save, ViewLevels,
                 new[] { "pick 1", "click UIPreEditor.PrepCopyDetails", "type NewLevelName Copy", "click UIPreEditor.CreateLevelFromCopy", "obstacles" },
                 Save, ViewLevels, new[] { "pick 1", "click UIPreEditor.DisplayDeletionConfirmationPrompt", "click UIDialogBox.ConfirmChoice" },
                 new[] { "click UIPreEditor.GoBackToMainMenu", "click MainMenuButtonScript.CustomizeAll", "click CustomizeMainMenu.LevelEditor", "click UIMainMenu.CreateLevel",
@@ -63,6 +71,18 @@ namespace Tests
             Assert.Contains("deleted LevelData1", output);
             Assert.Contains("text DialogBox/Message: Please give your level a name.", output);
             Assert.DoesNotContain("saved LevelData3", output);
+
+            // An earlier version's data, with no map yet and an unreadable level below the highest ID.
+            string prefs = Path.Combine(player.DataFolder, "playerprefs.json");
+            JsonNode saved = JsonNode.Parse(File.ReadAllText(prefs));
+            saved["strings"].AsObject().Remove("SerializationMap");
+            saved["strings"]["LevelData1"] = "unreadable";
+            File.WriteAllText(prefs, saved.ToJsonString());
+            output = Run(player, new[] { "click MainMenuButtonScript.CustomizeAll", "click CustomizeMainMenu.LevelEditor", "click UIMainMenu.CreateLevel",
+                "type NameField Three", "click UIPreEditor.CreateNewLevel" }, Save);
+            Assert.Contains("deleted LevelData1", output);
+            Assert.Contains("saved LevelData3 = ", output);
+            Assert.DoesNotContain("saved LevelData2", output);
         }
 
         [Fact]
